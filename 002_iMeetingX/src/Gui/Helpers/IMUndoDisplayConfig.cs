@@ -1,0 +1,7 @@
+namespace iMeetingX.Gui.Helpers
+{
+    public class IMUndoDisplayConfig
+    {
+        public int CurrentViewIndex;
+    }
+}
