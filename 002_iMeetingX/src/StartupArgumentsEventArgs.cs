@@ -29,4 +29,6 @@ namespace iMeetingX
 		private bool m_newInstance;
         private System.Collections.Generic.List<String> m_args;
 	}
+
+	public delegate void StartupArgumentsEventHandler(object sender, StartupArgumentsEventArgs e);
 }

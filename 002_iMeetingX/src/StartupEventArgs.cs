@@ -19,4 +19,6 @@ namespace iMeetingX
 		
 		private bool m_newInstance;
 	}
+
+	public delegate void StartupEventHandler(object sender, StartupEventArgs e);
 }
