@@ -347,8 +347,8 @@ namespace iMeetingX.DataModel
 				}
 				// Check previous agenda items and update date if necessary
 				ix = thisIndex - 1;
-				while (ix > 0) {
-					ai = this._agendaItems[thisIndex];
+				while (ix >= 0) {
+					ai = this._agendaItems[ix];
 					duration = ai.Duration;
 					delay = ai.Delay;
 					ai.Finish = newStart;
@@ -1517,7 +1517,7 @@ namespace iMeetingX.DataModel
 			get 
 			{
 				string uid = String.Format("{0}-Meeting{1}", this._project.Guid, this._uid);
-				string fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), String.Format("Invitation ({0}).ics", this._displayName));
+				string fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), String.Format("Invitation ({0}).ics", Utils.MakeValidFilename(this._displayName)));
 				StringBuilder sb = new StringBuilder();
 				sb.Append("BEGIN:VCALENDAR\r\n");
 				sb.Append("VERSION:2.0\r\n");

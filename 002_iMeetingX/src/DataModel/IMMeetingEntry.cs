@@ -13,7 +13,6 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.IO;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using System.Management;
 

@@ -7,7 +7,6 @@
  * are a type prefix plus a uid or name; for example, entry uid 42 is stored under "Entry42".
  */
 using System;
-using DragDropLib;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;

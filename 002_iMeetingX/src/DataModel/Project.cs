@@ -20,7 +20,7 @@ namespace iMeetingX.DataModel
 	public enum IMFileFormat
 	{
 		IM_FILE_FORMAT_XML = 0, IM_FILE_FORMAT_ZIP,
-		IM_FILE_FORMAT_SQLITE
+		IM_FILE_FORMAT_SQLITE, OLE
 	}
 
 	public class IMProject : IMDataObject
@@ -1722,6 +1722,7 @@ namespace iMeetingX.DataModel
 					}
 					ssf.ExportAttachment(uid, path);
 					ssf.CloseDatabase();
+					ret = true;
 				}
 			}
 			catch (Exception e)
@@ -2251,7 +2252,7 @@ namespace iMeetingX.DataModel
 				{
 					foreach (IMMeeting meeting in _meetings.Values)
 					{
-						if (meeting.Pre15State >= IMMeetingState.Pre15Invitation)
+						if (meeting.Pre15State >= (int)IMMeetingState.Pre15Invitation)
 						{
 							if (meeting.InvitationDate != null)
 							{
@@ -2486,6 +2487,7 @@ namespace iMeetingX.DataModel
 									{
 										if (hasChange || item.FileChanged || writeComplete)
 										{
+											ssf.RemoveDataForAttachment(item.Uid);
 											ssf.SetDataForAttachment(attachmentPath, item.Uid);
 											if (hasChange)
 											{
@@ -2826,9 +2828,9 @@ namespace iMeetingX.DataModel
                         {
                             _meetingTypes.Add(meetingType);
                             _meetingTypesIndex.Add(meetingType.Uid, meetingType);
-                            if (meetingType.Uid > _lastMeetingTypeId)
+                            if (meetingType.Uid >= _lastMeetingTypeId)
                             {
-                                _lastMeetingTypeId = meetingType.Uid;
+                                _lastMeetingTypeId = meetingType.Uid + 1;
                             }
                         }
                         if ((MeetingTypes.Count > 0) && (_saveVersion < 15))

@@ -720,7 +720,7 @@ namespace iMeetingX.Reports
 
             foreach (IMAttachmentItem attachmentItem in meeting.Attachments)
             {
-                if ((attachmentItem.Type == IMAttachmentType.File)&& (attachmentItem.IncludeInMails))
+                if ((attachmentItem.Type == IMAttachmentItemType.File)&& (attachmentItem.IncludeInMails))
                     _attachmentsData.Add(new IMGridAttachmentDataObject(attachmentItem));
             }
 

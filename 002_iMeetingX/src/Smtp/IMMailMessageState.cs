@@ -1,0 +1,9 @@
+namespace iMeetingX.Smtp
+{
+    public enum IMMailMessageState
+    {
+        Sending,
+        Error,
+        Finished
+    }
+}

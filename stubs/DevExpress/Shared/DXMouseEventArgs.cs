@@ -1,0 +1,13 @@
+// Stand-in for the UI library: mouse event arguments a handler can mark as handled (the grid then skips its own work).
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        /// <summary>The same arguments as DXMouseEventArgs (wrapping plain ones).</summary>
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+    }
+}

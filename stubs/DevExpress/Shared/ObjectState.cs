@@ -1,0 +1,5 @@
+// Stand-in for the UI library: the state an element is painted in.
+namespace DevExpress.Utils.Drawing
+{
+    [System.Flags] public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+}
