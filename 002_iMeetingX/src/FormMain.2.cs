@@ -10,11 +10,8 @@
  */
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraRichEdit.API.Native;
 using iMeetingX.Gui;
 using iMeetingX.Gui.Helpers;
-using iMeetingX.Gui.Dialogs;
 using iMeetingX.Gui.Views;
 using Ionic.Zlib;
 using System.Collections.Generic;
@@ -23,16 +20,11 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.TabFormControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using iMeetingX.Gui.Components;
 using iMeetingX.DataModel;
 using System;
-using iMeetingX.Library;
 using System.Resources;
-using iMeetingX.Gui.Services;
 using wyDay.Controls;
 
 namespace iMeetingX

@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList;
 
 namespace iMeetingX
 {

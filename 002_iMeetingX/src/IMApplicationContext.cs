@@ -15,15 +15,12 @@ using System.Runtime.InteropServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using System.Globalization;
-using iMeeting.Encryptz;
 using iMeetingX.Tasks;
 using iMeetingX.Gui.Forms;
 
 using System.ComponentModel;
 using iMeetingX.Gui.Helpers;
-using iMeetingX.Gui.Dialogs;
 using System.Collections.Generic;
-using iMeetingX.Core.Data;
 using Microsoft.Win32;
 
 namespace iMeetingX
@@ -66,18 +63,19 @@ namespace iMeetingX
         public static int Run(string[] args, Type userApplicationType)
         {
             SingleInstance = new System.Threading.Mutex(false, UniqueIdentifier);
-            if (!SingleInstance.WaitOne(1, true))
-            {   // is already running
-                using (RegistryKey registryKey = Application.UserAppDataRegistry)
-                {
-                    SingletonCommunicatorUrl = (string)registryKey.GetValue(SingletonCommunicatorName);
-                }
-
+            bool running = !SingleInstance.WaitOne(1, true);
+            using (RegistryKey registryKey = Application.UserAppDataRegistry)
+            {
+                SingletonCommunicatorUrl = (string)registryKey.GetValue(SingletonCommunicatorName);
+            }
+            try
+            {   // is already running (a named mutex spans processes only on Windows, so the address a
+                // running instance registered is tried too; the address of an ended one refuses)
                 SingletonCommunicator communicator = (SingletonCommunicator)RemotingServices.Connect(typeof(SingletonCommunicator), SingletonCommunicatorUrl);
 
                 communicator.ProcessRun(args, userApplicationType);
             }
-            else
+            catch (Exception) when (!running)
             {
                 // serve
                 LocalCommunicator = new SingletonCommunicator();
@@ -87,6 +85,7 @@ namespace iMeetingX
                 Hashtable properties = new Hashtable(2);
                 properties["bindTo"] = "127.0.0.1";
                 properties["port"] = 0;
+                properties["name"] = ""; // unnamed: the client channel a failed call above made holds "tcp"
                 TcpChannel tcpChannel = new TcpChannel(properties, null, sinkProvider);
             
                 ChannelServices.RegisterChannel(tcpChannel, false);
@@ -287,7 +286,7 @@ namespace iMeetingX
         {
             if(m_license != null && m_license.IsValid && File.Exists(m_license_path))
             {
-                File.Copy(m_license_path, path);
+                File.Copy(m_license_path, path, true);
             }
         }
         private void deleteLicenseFile()
@@ -949,6 +948,12 @@ namespace iMeetingX
 
         private class SingletonCommunicator : MarshalByRefObject
         {
+            // Lives as long as the program; with a lease, remoting would drop it after some minutes.
+            public override object InitializeLifetimeService()
+            {
+                return null;
+            }
+
             private SingletonCommunicatorControl control;
             public SingletonCommunicatorControl Control
             {

@@ -96,7 +96,7 @@ namespace iMeetingX
             }
             finally
             {
-                Marshal.ReleaseComObject(pDesktopFolder);
+                if (Marshal.IsComObject(pDesktopFolder)) Marshal.ReleaseComObject(pDesktopFolder);
             }
 
             return result;

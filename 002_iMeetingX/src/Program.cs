@@ -83,7 +83,7 @@ namespace iMeetingX
             foreach (var arg in e.Arguments)
             {
                 string path = arg;
-                if (path.ToLower().StartsWith("file"))
+                if (path.ToLower().StartsWith("file:"))
                 {
                     Uri uri = new Uri(path);
                     path = uri.LocalPath;

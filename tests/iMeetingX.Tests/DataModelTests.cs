@@ -18,6 +18,10 @@ namespace iMeetingX.Tests
             // The attachment cache lives under the local application data folder: keep it in the temp dir.
             Directory.CreateDirectory(_dir);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
+            if (IMApplicationContext.Current == null)
+            {
+                new IMApplicationContext();
+            }
         }
 
         private static string temp(string name)

@@ -20,7 +20,6 @@ using iMeetingX.Gui.Helpers;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Utils.Menu;
 using DevExpress.Data.Filtering;
-using RichEdit = DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
 
 namespace iMeetingX.Gui

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Popup;
-using iMeetingX.Gui.Dialogs;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Controls;
@@ -18,10 +17,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Timers;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
-using iMeetingX.Managers;
-using Enums = DevExpress.XtraEditors.Filtering.Enums;
-using iMeetingX.Comm;
 
 namespace iMeetingX.Gui
 {
@@ -217,7 +212,7 @@ namespace iMeetingX.Gui
 			lblTemplateEntryId.Text = entry.EntryUid;
 			textRect.Height = lblTemplateEntryId.Height;
 			textRect.Width = _entryColumnWidths[0];
-			e.Cache.DrawString(entry.EntryUid + 1, lblTemplateEntryId.Appearance.Font, SystemBrushes.ControlText, textRect, lblTemplateEntryId.Appearance.GetStringFormat());
+			e.Cache.DrawString(entry.EntryUid, lblTemplateEntryId.Appearance.Font, SystemBrushes.ControlText, textRect, lblTemplateEntryId.Appearance.GetStringFormat());
 
 			e.Graphics.DrawImageUnscaled(entry.TypeImage, imgRect.Location);
 

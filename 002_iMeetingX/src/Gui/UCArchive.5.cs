@@ -6,17 +6,13 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 
 using iMeetingX.DataModel;
-using iMeetingX.Gui.Dialogs;
 using iMeetingX.Gui.Helpers;
 using DevExpress.XtraPdfViewer;
 using DevExpress.Pdf;

@@ -2,11 +2,6 @@ namespace iMeetingX.Gui
 {
     public partial class UCArchive : UCBase
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.

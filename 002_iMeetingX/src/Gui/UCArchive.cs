@@ -24,12 +24,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPdfViewer;
 using DevExpress.Utils;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraEditors.ButtonPanel;
 using System.Collections;
 
 namespace iMeetingX.Gui {
-    using ColumnFilterInfo = DevExpress.XtraGrid.Columns.ColumnFilterInfo;
 
     public partial class UCArchive : UCBase {
         #region Variables

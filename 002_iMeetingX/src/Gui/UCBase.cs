@@ -12,10 +12,8 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
 
 using iMeetingX.DataModel;
-using iMeetingX.Gui.Delegates;
 using iMeetingX.Gui.Views;
 
 namespace iMeetingX.Gui {

@@ -151,7 +151,7 @@ namespace iMeetingX.Gui {
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(ImageListImages());
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "IMMeetingTypeDecision.png");
             this.imageList1.Images.SetKeyName(1, "IMMeetingTypeIssue.png");

@@ -4,8 +4,9 @@
  * expand into a detail view grouped by detail type. The centre holds the entries grid with a find
  * box, and the right holds an inspector and an attachment grid. The focused entry row is the state
  * everything else shares: selection changes feed the menus, the inspector, the attachment list and
- * the host form. Localize performs the first data load, so it needs the control already placed on
- * a HostMainForm, and OnUnload saves the bar layout that Localize restores.
+ * the main form. Localize (run by the constructor) captions the view and clears it; the data load
+ * follows when FormMain hands the view its project, and OnUnload saves the bar layout that Localize
+ * restores.
  */
 using System;
 using System.Collections.Generic;
@@ -27,20 +28,16 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using iMeeting2016Skin;
-using iMeetingX.DB;
+using iMeetingX.DataModel;
 using iMeetingX.DC;
 using iMeetingX.Properties;
-using iMeetingX.Providers;
-using iMeetingX.Utils;
-using iMeetingX.XtraControls;
 
 namespace iMeetingX.Gui
 {
     public partial class UCPerform : UCBase
     {
         #region Private Members
-        private IMFilterData _currentFilter;
+        private IMMeetingEntryFilter _currentFilter;
         private int gcEntriesSortColumnIndex = -1;
 
         /// <summary>
@@ -71,11 +68,6 @@ namespace iMeetingX.Gui
         private GridHitInfo hitInfo;
 
         /// <summary>
-        /// Owned by this control; the constructor passes the control itself in.
-        /// </summary>
-        private FileManager fileManager;
-        private IMEntryGridColumnController _entryGridColumnController;
-        /// <summary>
         /// Two-column table (ImageId, Description) with one row per FilterSearchType, filled in the
         /// constructor.
         /// </summary>
@@ -84,42 +76,6 @@ namespace iMeetingX.Gui
         private int _editMeetingId;
 
         private bool isBlurFocusSettings;
-        #endregion
-
-        #region Properties
-        /// <summary>
-        /// Resolved from the container on every access; nothing is cached here.
-        /// </summary>
-        UCFilter UCFilter
-        {
-            get { return Container.Current.Resolve<UCFilter>(); }
-        }
-
-        /// <summary>
-        /// Null when the control is not on a HostMainForm. Localize and the entry selection handler
-        /// dereference it without a check.
-        /// </summary>
-        HostMainForm HostForm
-        {
-            get { return FindForm() as HostMainForm; }
-        }
-
-        /// <summary>
-        /// Requires a focused filter row: with none, GetRow returns null and reading
-        /// AssignedCategory throws.
-        /// </summary>
-        IMGTDCategory CurrentCategory
-        {
-            get { return ((IMMeetingFilterItemEntry)gridViewFilters.GetRow(gridViewFilters.FocusedRowHandle)).AssignedCategory; }
-        }
-        /// <summary>
-        /// Looks up the provider registered under the key "Filters". The `as` cast yields null if
-        /// that entry is not an IMMeetingFilterProvider.
-        /// </summary>
-        IMMeetingFilterProvider filterProvider
-        {
-            get { return Container.Current.Resolve<FileProviderCollection>().Providers["Filters"] as IMMeetingFilterProvider; }
-        }
         #endregion
 
         #region Designer
@@ -1000,8 +956,6 @@ namespace iMeetingX.Gui
             iconHasNext = Properties.Resources.Expand16;
             iconHasPrevious = Properties.Resources.Collapse16;
 
-            fileManager = new FileManager(this);
-
             dtFilterTypes = new DataTable();
             ImageList imageList1 = new ImageList();
 
@@ -1062,7 +1016,7 @@ namespace iMeetingX.Gui
                 int id = (int)(imRow["ImageId"]);
 
                 // Each type maps to its 16x16 icon. Spacer and any unrecognised id share the
-                // default branch and get no image.
+                // default branch and get the spacer image.
                 switch (id)
                 {
                     case (int)FilterSearchType.Attachment:
@@ -1087,7 +1041,7 @@ namespace iMeetingX.Gui
 
                     case (int)FilterSearchType.Spacer:
                     default:
-                        img = null;
+                        img = Resources.FilterSearchSpacer;
                         break;
                 }
 
@@ -1095,15 +1049,17 @@ namespace iMeetingX.Gui
             }
 
             imageList1.ImageSize = new Size(16, 16);
+
+            InitView();
+            Localize();
         }
 
         /// <summary>
         /// Does more than translate captions. It restores the entry bar position and width saved by
         /// OnUnload, and clears the inspector and entries with -1. It then loads meetings and
-        /// filters and subscribes to host form events. Every call adds another pair of
-        /// subscriptions.
+        /// filters, which stay empty until the view has a project.
         /// </summary>
-        public override void Localize()
+        public void Localize()
         {
             Text = Translator.Translate("TabPerformMain");
 
@@ -1125,22 +1081,14 @@ namespace iMeetingX.Gui
             BarEntryCommands.FloatLocation = new Point(Settings.Default.BarHorzLocation, Settings.Default.BarVertLocation);
             standaloneBarDockControl1.Width = Settings.Default.BarWidth;
 
-            barManager1.StatusBar.OptionsBar.AllowQuickCustomization = false;
-            barManager1.StatusBar.OptionsBar.DisableClose = true;
-            barManager1.StatusBar.OptionsBar.DisableCustomization = true;
-            barManager1.StatusBar.OptionsBar.DrawBorder = false;
-            barManager1.StatusBar.OptionsBar.DrawDragBorder = false;
-
             // Batches all caption changes so the bar manager lays out once, at EndUpdate.
             barManager1.BeginUpdate();
 
             bbiEntryAdd.Localize();
-            pmAddEntry.Localize();
             bbiEntryDelete.Localize();
             bbiEntryAddAttachment.Localize();
             bbiEntriesRefresh.Localize();
             bbiEntryOptions.Localize();
-            pmEntries.Localize();
             bbiEntryAddActivity.Localize();
             bbiEntryAddDecision.Localize();
             bbiEntryAddNote.Localize();
@@ -1188,19 +1136,16 @@ namespace iMeetingX.Gui
             bbiMeetingArchive.Localize();
             bbiMeetingDelete.Localize();
             bbiMeetingOptions.Localize();
-            pmMeetings.Localize();
             bbiMeetingSendMeetingMinutes.Localize();
             bbiMeetingPrintMeetingMinutes.Localize();
 
             bbiFilterAdd.Localize();
-            pmFilters.Localize();
             bbiFilterDelete.Localize();
             bbiFilterOptions.Localize();
             bbiFilterEdit.Localize();
             bbiFilterToggleDisplaySettings.Localize();
 
             bbiParticipantShow.Localize();
-            pmParticipant.Localize();
             bsiParticipantState.Localize();
             bbiParticipantStatePresent.Localize();
             bbiParticipantStateAbsent.Localize();
@@ -1213,7 +1158,6 @@ namespace iMeetingX.Gui
             bbiAttachmentProperties.Localize();
             bbiAttachmentSaveAs.Localize();
             bbiAttachmentOptions.Localize();
-            pmAttachment.Localize();
             bbiAddOneDay.Localize();
             bbiAddOneWeek.Localize();
             bbiAddOneMonth.Localize();
@@ -1239,7 +1183,6 @@ namespace iMeetingX.Gui
             gcEntryGTDGroupId.OptionsColumn.FixedWidth = true;
             gcEntryGTDGroupId.Width = 30;
 
-            using (repositoryItemPictureEdit2)
             {
                 repositoryItemPictureEdit2.AllowFocused = false;
                 repositoryItemPictureEdit2.NullText = " ";
@@ -1265,7 +1208,7 @@ namespace iMeetingX.Gui
 
             lblEntriesHeader.Text = Translator.Translate("Entries");
 
-            lblMeetingsHeader.Text = Translator.Translate("Meeting");
+            lblMeetingsTableHeader.Text = Translator.Translate("Meeting");
 
             // Set Text
 
@@ -1288,76 +1231,26 @@ namespace iMeetingX.Gui
 
             // Filters load last, after meetings are initialised.
             LoadFilter();
-
-            // HostForm must be non-null here, so Localize can only run once the control sits on a
-            // HostMainForm.
-            HostForm.FormClosed += new FormClosedEventHandler(HostForm_FormClosed);
-            HostForm.EntryAddDelete += new HostMainForm.DelegateEntryAddDelete(HostForm_EntryAddDelete);
         }
 
         /// <summary>
-        /// Sets the attachment grid's icon cell for rowHandle from _currentAttachmentPath, so that
-        /// field must point at the attachment's file before the call.
+        /// Reacts to the project's entries being added, deleted or restored by undo. The entry the
+        /// event names drives the count update.
         /// </summary>
-        void UpdateAttachmentFileIcon(int rowHandle)
-        {
-            using (ImageListBoxControl ctrl = new ImageListBoxControl())
-            {
-                // First tries a real thumbnail at the sizes configured in Settings.
-                Image img = ctrl.CalcThumbnail(Settings.Default.EntryAttachmentThumbNailWidth, Settings.Default.EntryAttachmentThumbNailHeight, _currentAttachmentPath);
-                using (repositoryItemPictureEdit1)
-                {
-                    repositoryItemPictureEdit1.NullImage = null;
-
-                    // With a thumbnail, the null image becomes DocumentLocked. Otherwise the file
-                    // type's document image is used, with DocumentNotAvailable as the null image.
-                    if (img != null)
-                    {
-                        gridViewEntryAttachments.SetRowCellValue(rowHandle, gcAttachmentIcon, img);
-                        repositoryItemPictureEdit1.NullImage = Container.Current.Resolve<IconCollection>().DocumentLocked;
-                    }
-                    else
-                    {
-                        using (DevExpress.XtraEditors.FileManager.BaseFile f = new DevExpress.XtraEditors.FileManager.BaseFile(_currentAttachmentPath))
-                        {
-                            using (DevExpress.Utils.Drawing.ImageTransformer transformer = new DevExpress.Utils.Drawing.ImageTransformer())
-                            {
-                                ImageListBoxViewInfo vi = ctrl.GetViewInfo() as ImageListBoxViewInfo;
-                                // Takes the list box's normal-state appearance when its view info
-                                // is available; otherwise a fresh default appearance sets the
-                                // display size.
-                                DevExpress.Utils.AppearanceObject app = vi != null ? vi.PaintAppearance.GetAppearance(ImageListBoxViewInfo.stateAppearances[(int)DevExpress.Utils.Drawing.ObjectState.Normal]) : new DevExpress.Utils.AppearanceObject();
-                                transformer.TransformToDisplaySize(f.DocumentImage, app);
-
-                                gridViewEntryAttachments.SetRowCellValue(rowHandle, gcAttachmentIcon, transformer.Image);
-
-                                repositoryItemPictureEdit1.NullImage = Container.Current.Resolve<IconCollection>().DocumentNotAvailable;
-                            }
-                        }
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Reacts to entries added, deleted or restored elsewhere in the host. Only the first
-        /// item's EntryId drives the count update. An AddDeleteInfo other than "Add", "Delete" or
-        /// "Undo" skips the count update but still reloads the grid.
-        /// </summary>
-        void HostForm_EntryAddDelete(object sender, EntryAddDeleteEventArgs e)
+        void HostForm_EntryAddDelete(object sender, IMChangeValueEventArgs e)
         {
             DevExpress.Utils.WaitDialogForm dlg = new DevExpress.Utils.WaitDialogForm();
 
-            // If Items is empty, the index throws, the exception is caught, and both the count
-            // update and the grid reload are skipped. The finally block still closes the wait
-            // dialog.
+            // An event without an entry throws, the exception is caught, and both the count update
+            // and the grid reload are skipped. The finally block still closes the wait dialog.
             try
             {
                 dlg.Caption = Translator.Translate("Wait");
                 dlg.Text = Translator.Translate("PleaseWait");
 
-                int entryId = e.Items[0].EntryId;
-                switch (e.AddDeleteInfo)
+                IMMeetingEntry entry = (IMMeetingEntry)e.Item;
+                int entryId = (int)entry.Uid;
+                switch (_project.IsUndo ? "Undo" : _project.Entries.ContainsKey(entry.Uid) ? "Add" : "Delete")
                 {
                     case "Add":
                         UpdateEntriesCount(entryId, MeetingEntryAction.Add);
@@ -1370,11 +1263,11 @@ namespace iMeetingX.Gui
                         break;
                 }
 
-                gcMeetings.BeginInitSynchronize();
+                gcMeetings.BeginUpdate();
                 UpdateGCEntries(true);
-                gcMeetings.EndInitSynchronize();
+                gcMeetings.EndUpdate();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             finally
@@ -1390,11 +1283,7 @@ namespace iMeetingX.Gui
 
             if (currentEntry != null)
             {
-                // Column info is backed up and restored around the inspector update, so the
-                // entries grid layout survives it.
-                gridViewEntries.BackupColumnInfo();
                 UpdateEntryInspector(currentEntry.EntryId);
-                gridViewEntries.RestoreColumnInfo();
             }
             else
             {
@@ -1407,12 +1296,11 @@ namespace iMeetingX.Gui
         }
 
         /// <summary>
-        /// Reloads filters from the provider once the host closes, so filter edits made there show
+        /// Reloads the filters when the project's filters change, so filter edits made anywhere show
         /// up in the list.
         /// </summary>
-        void HostForm_FormClosed(object sender, FormClosedEventArgs e)
+        void HostForm_FormClosed(object sender, IMChangeValueEventArgs e)
         {
-            filterProvider.Provide();
             LoadFilter();
             _updateMeetings = false;
         }
@@ -1433,23 +1321,21 @@ namespace iMeetingX.Gui
         }
 
         /// <summary>
-        /// Negative handles (no focus or a group row) give the grid the IMAttachment type as its
+        /// Negative handles (no focus or a group row) give the grid the IMAttachmentItem type as its
         /// source. That shows its columns with no rows.
         /// </summary>
         void UpdateEntryAttachmentView()
         {
             if (gridViewEntries.FocusedRowHandle >= 0)
             {
-                // The Uid cell is converted through ToString into a Guid, so it must hold a
-                // Guid-formatted value.
-                Guid entryGuid = new Guid(gridViewEntries.GetFocusedRowCellValue(gcEntryUid).ToString());
-                ICollection<IMAttachment> col = RetrieveAttachmentsForEntry(entryGuid);
+                // The Uid cell holds the entry's project uid.
+                ICollection<IMAttachmentItem> col = RetrieveAttachmentsForEntry((ulong)gridViewEntries.GetFocusedRowCellValue(gcEntryUid));
 
                 gcEntryAttachments.DataSource = col;
             }
             else
             {
-                gcEntryAttachments.DataSource = typeof(IMAttachment);
+                gcEntryAttachments.DataSource = typeof(IMAttachmentItem);
             }
             gcEntryAttachments.Refresh();
         }
@@ -1458,7 +1344,7 @@ namespace iMeetingX.Gui
         /// Debounce: each keystroke restarts the timer, so FilterEntries runs once after typing
         /// pauses for the timer interval.
         /// </summary>
-        void edtFind_EditValueChanged(object sender, EventArgs e)
+        void edtFind_TextChanged(object sender, EventArgs e)
         {
             findTimer.Stop();
             findTimer.Start();
@@ -1473,7 +1359,7 @@ namespace iMeetingX.Gui
 
         void btnFindDone_Click(object sender, EventArgs e)
         {
-            // Clearing the text also triggers EditValueChanged, so FilterEntries runs now and once
+            // Clearing the text also triggers TextChanged, so FilterEntries runs now and once
             // more when the timer fires.
             edtFind.Text = string.Empty;
             FilterEntries();
@@ -1489,20 +1375,14 @@ namespace iMeetingX.Gui
 
                 if (!_editCBHElocked && currentEntry.IsTypeTransformable)
                 {
-                    ActivityState activityState;
-                    // Entries whose State string does not parse as an ActivityState leave the
+                    IMMeetingEntryState activityState;
+                    // Entries whose State string does not parse as an IMMeetingEntryState leave the
                     // combo box unchanged.
                     if (Enum.TryParse(currentEntry.State, out activityState))
                     {
                         _editCBHElocked = true;
-                        if (cbxEntryState.Properties.Items[activityState.ToString()] != null)
-                        {
-                            cbxEntryState.EditValue = activityState;
-                        }
-                        else
-                        {
-                            cbxEntryState.EditValue = activityState;
-                        }
+                        // The combo box's items hold the state as an int.
+                        cbxEntryState.EditValue = (int)activityState;
 
                         cbxEntryState.Update();
                         _editCBHElocked = false;
@@ -1513,10 +1393,9 @@ namespace iMeetingX.Gui
 
         /// <summary>
         /// Rebuilds the menus, inspector and attachment list for the new selection, then tells the
-        /// host which entry is focused. It needs a focused entry: currentEntry is dereferenced at
-        /// the end even when nothing is selected.
+        /// main form which entry is focused; with no focused entry the inspector is cleared.
         /// </summary>
-        void gridEntriesSelection_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        void gridViewEntries_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
             DC.IMMeetingEntryDetail currentEntry = (DC.IMMeetingEntryDetail)gridViewEntries.GetRow(gridViewEntries.FocusedRowHandle);
 
@@ -1525,7 +1404,7 @@ namespace iMeetingX.Gui
                 // A single entry tied to an agenda item cannot take new entries, and its edit
                 // rights come from CanEditMeetingAgendaItem. A plain entry follows CanEditMeeting
                 // for both.
-                if (currentEntry.AgendaItemId != 0)
+                if (currentEntry.AgendaItemId >= 0)
                 {
                     EntriesAddMenuEnable(false);
                     EntriesEditMenuEnable(CanEditMeetingAgendaItem);
@@ -1544,32 +1423,31 @@ namespace iMeetingX.Gui
 
             AttachmentAddMenuEnable();
 
-            UpdateEntryInspector(currentEntry.EntryId);
+            UpdateEntryInspector(currentEntry == null ? -1 : currentEntry.EntryId);
             UpdateEntryAttachmentView();
-            HostForm.CallEntrySelectedChanged(new EntryChangedEventArgs(currentEntry.EntryId));
+            if (MainForm != null)
+            {
+                MainForm.CurrentEntryName = currentEntry == null ? null : currentEntry.Title;
+            }
         }
         #endregion
 
         #region Private methods
         /// <summary>
-        /// On every layout pass, stores the current DefaultSystemFont as the control's "Font" user
-        /// property.
+        /// On every layout pass, keeps the smart lists panel short enough that the meetings panel
+        /// below it keeps its minimum height.
         /// </summary>
         private void pnlLeft_Layout(object sender, LayoutEventArgs e)
         {
-            if (DefaultSystemFont != null)
+            int max = pnlLeft.Height - pnlMeetings.MinimumSize.Height - splitter3.Height;
+            if (max >= pnlFilter.MinimumSize.Height && pnlFilter.Height > max)
             {
-                IISDataBase.UserProperties.CreateOrSetProperty(this, "Font", DefaultSystemFont);
+                pnlFilter.Height = max;
             }
         }
 
         private void InitControls()
         {
-            gridViewMeetings.FormatView();
-            gridViewMeetingDetails.FormatView();
-            gridViewEntries.FormatView();
-            // Reapplied after FormatView, so the designer's indent of 6 holds whatever formatting
-            // set.
             gridViewMeetings.LevelIndent = 6;
             // Without auto width, entry columns keep their own widths, and the grid scrolls
             // horizontally instead of squeezing them.
@@ -1581,7 +1459,7 @@ namespace iMeetingX.Gui
         #region Menu Events
         private void gridViewEntries_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
-            GridView view = gridViewFilters as GridView;
+            GridView view = gridViewEntries as GridView;
 
             if (view == null || e.MenuType != GridMenuType.Row)
             {
@@ -1589,7 +1467,7 @@ namespace iMeetingX.Gui
             }
 
             // Only row menus open pmEntries, at the click point.
-            pmEntries.ShowPopup(e.Point);
+            pmEntries.ShowPopup(gcEntries.PointToScreen(e.Point));
         }
 
         #region Filter
@@ -1599,33 +1477,26 @@ namespace iMeetingX.Gui
             bool editable = IsButtonRowVisible;
 
             bbiFilterAdd.Enabled = editable;
-            // Delete also needs a focused filter row. The next line assigns Edit again, so Edit
-            // ends up enabled whenever any filter row is focused.
-            bbiFilterEdit.Enabled = bbiFilterDelete.Enabled = gridViewFilters.FocusedRowHandle >= 0 && editable;
-            bbiFilterEdit.Enabled = gridViewFilters.FocusedRowHandle >= 0;
+            // Edit and delete also need a focused custom filter row.
+            bbiFilterEdit.Enabled = bbiFilterDelete.Enabled = FocusedCustomFilter != null && editable;
             // The check mark shows whether display settings are saved for this filter grid.
-            bbiFilterToggleDisplaySettings.Checked = GridUserDefault != null;
+            bbiFilterToggleDisplaySettings.Down = GridUserDefault != null;
         }
 
         private void bbiFilterAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Focus is cleared first, so the Edit action that follows runs with no current filter
-            // row.
-            gridViewFilters.FocusedRowHandle = GridControl.InvalidRowHandle;
-            buttonPanel_ButtonClick(this, new ButtonsPanelControl.ButtonEventArgs(buttonPanel.Buttons[ButtonKeys.Additional1]));
+            ApplyFilter(IMFilterFunction.New);
         }
 
         private void bbiFilterDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The provider's dialog picks what to delete (no filter is passed in), and the list is
-            // reloaded afterwards.
-            filterProvider.ShowDialog(null, IMFilterFunction.Delete);
-            LoadFilter();
+            // Deletes the focused custom filter; the list reloads when the project reports it.
+            ApplyFilter(IMFilterFunction.Delete);
         }
 
         private void bbiFilterEdit_ItemClick(object sender, ItemClickEventArgs e)
         {
-            buttonPanel_ButtonClick(this, new ButtonsPanelControl.ButtonEventArgs(buttonPanel.Buttons[ButtonKeys.Additional1]));
+            ApplyFilter(IMFilterFunction.Edit);
         }
 
         private void bbiFilterToggleDisplaySettings_ItemClick(object sender, ItemClickEventArgs e)
@@ -1636,10 +1507,11 @@ namespace iMeetingX.Gui
         #endregion
 
         /// <summary>
-        /// Dispatches on the button's Tag string: Additional0 creates a filter, Additional1 edits
-        /// one. A null event, a non-string tag or any other key does nothing.
+        /// Dispatches the attachment flyout's buttons on their Tag string: Open, SaveAs or
+        /// Properties act on the attachment the flyout shows. A null event, a non-string tag or
+        /// any other key does nothing.
         /// </summary>
-        private void buttonPanel_ButtonClick(object sender, ButtonsPanelControl.ButtonEventArgs e)
+        private void buttonPanel_ButtonClick(object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e)
         {
             if (e != null)
             {
@@ -1647,12 +1519,16 @@ namespace iMeetingX.Gui
 
                 switch (key)
                 {
-                    case ButtonKeys.Additional0:
-                        ApplyFilter(IMFilterFunction.New);
+                    case "Open":
+                        OpenAttachment(_flyoutAttachment);
                         break;
 
-                    case ButtonKeys.Additional1:
-                        ApplyFilter(IMFilterFunction.Edit);
+                    case "SaveAs":
+                        SaveAttachmentAs(_flyoutAttachment);
+                        break;
+
+                    case "Properties":
+                        CallAttachmentProperties(_flyoutAttachment);
                         break;
 
                     default:
@@ -1701,7 +1577,7 @@ namespace iMeetingX.Gui
             }
 
             // Right-clicking a meeting row opens the meeting menu at the cursor.
-            pmMeetings.ShowPopup(e.Point);
+            pmMeetings.ShowPopup(gcMeetings.PointToScreen(e.Point));
         }
 
         #region Attachment Menu Events
@@ -1713,18 +1589,18 @@ namespace iMeetingX.Gui
         {
             Refresh();
 
-            gcEntryAttachments_DoubleClick(null, null);
+            gridViewEntryAttachments_DoubleClick(null, null);
 
             // Both the inspector panel's Tag and a focused attachment row are required.
             bool attachmentSelected = (pnlInspectorAttachments.Tag != null && gridViewEntryAttachments.FocusedRowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle);
 
             if (attachmentSelected)
             {
-                IISAttachment att = gridViewEntryAttachments.GetFocusedRowCellValue(gcAttachmentName) as IISAttachment;
+                IMAttachmentItem att = gridViewEntryAttachments.GetFocusedRow() as IMAttachmentItem;
 
-                // An attachment with an empty file name counts as not selected. A cell value that
-                // is not an IISAttachment leaves the selection as true.
-                if (att != null && att.FullFileName.Length == 0)
+                // An attachment with an empty file name counts as not selected. A row that is not
+                // an attachment leaves the selection as true.
+                if (att != null && string.IsNullOrEmpty(att.FileName))
                 {
                     attachmentSelected = false;
                 }
@@ -1739,36 +1615,30 @@ namespace iMeetingX.Gui
 
         private void bbiAttachmentProperties_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (gridViewEntryAttachments.FocusedRowHandle != -1)
+            if (gridViewEntryAttachments.FocusedRowHandle != GridControl.InvalidRowHandle)
             {
-                IMAttachment att = (IMAttachment)gridViewEntryAttachments.GetRow(gridViewEntryAttachments.FocusedRowHandle);
-                // The focused entry's Uid cell value is passed through unconverted.
-                CallAttachmentProperties(att, gridViewEntries.GetFocusedRowCellValue(gcEntryUid));
+                IMAttachmentItem att = (IMAttachmentItem)gridViewEntryAttachments.GetRow(gridViewEntryAttachments.FocusedRowHandle);
+                CallAttachmentProperties(att);
             }
         }
 
         private void bbiAttachmentOpen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (gridViewEntryAttachments.FocusedRowHandle != -1)
+            if (gridViewEntryAttachments.FocusedRowHandle != GridControl.InvalidRowHandle)
             {
-                IMAttachment att = (IMAttachment)gridViewEntryAttachments.GetRow(gridViewEntryAttachments.FocusedRowHandle);
+                IMAttachmentItem att = (IMAttachmentItem)gridViewEntryAttachments.GetRow(gridViewEntryAttachments.FocusedRowHandle);
 
                 if (att != null)
                 {
-                    // Builds a GuidDC for the focused entry's Uid, typed as IMMeetingEntryDetail,
-                    // and calls GetValueObject(null) before the properties dialog opens.
-                    GuidDC guidDC = new GuidDC(new Guid(gridViewEntries.GetFocusedRowCellValue(gcEntryUid).ToString()), typeof(IMMeetingEntryDetail));
-                    guidDC.GetValueObject(null);
-
-                    CallAttachmentProperties(att, gridViewEntries.GetFocusedRowCellValue(gcEntryUid));
+                    OpenAttachment(att);
                 }
             }
         }
 
-        private void TestAttachmentProperties(GuidDC contentDlg, GuidDC newEntry, string result)
+        private void TestAttachmentProperties(IMMeetingEntry contentDlg, IMMeetingEntry newEntry, string result)
         {
-            // Only when both GuidDC values compare equal with == does it reopen the entry and
-            // reload its attachments.
+            // Only when both entries are the same does it reopen the entry and reload its
+            // attachments.
             if (contentDlg == newEntry)
             {
                 gridViewEntries_DoubleClick(this, new EventArgs());
@@ -1778,17 +1648,10 @@ namespace iMeetingX.Gui
         #endregion
         #endregion
 
-        void IISComponent_Activated(object sender, EventArgs e)
+        public bool OnUnload()
         {
-            // Forwards the activation to the host form unchanged.
-            HostForm.IISComponent_Activated(sender, e);
-        }
-
-        public override bool OnUnload()
-        {
-            // Settings are saved only when the base class agrees to unload. Its answer is returned
-            // unchanged.
-            bool retVal = base.OnUnload();
+            // The view always agrees to unload; WillHide calls this before the view is left.
+            bool retVal = true;
 
             if (retVal)
             {

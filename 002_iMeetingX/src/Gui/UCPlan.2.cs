@@ -47,7 +47,7 @@ namespace iMeetingX.Gui
             bbiAgendaDelete.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount > 0);
             bbiAgendaAssignResponsible.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1);
             bbiAgendaRemoveResponsible.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1) && ((gridViewAgenda.GetFocusedRow() as IMGridMeetingAgendaDataObject).AgendaItem.Responsible != null);
-            bbiAgendaRemoveDelay.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1) && ((gridViewAgenda.GetFocusedRow() as IMGridMeetingAgendaDataObject).AgendaItem.Delay.Minutes > 0);
+            bbiAgendaRemoveDelay.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1) && ((gridViewAgenda.GetFocusedRow() as IMGridMeetingAgendaDataObject).AgendaItem.Delay.TotalMinutes != 0);
             bbiAgendaItemMoveUp.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1) && (gridViewAgenda.GetDataSourceRowIndex(gridViewAgenda.FocusedRowHandle) > 0);
             bbiAgendaItemMoveDown.Enabled = (_agendaItems.Count > 0) && (gridViewAgenda.SelectedRowsCount == 1) && (gridViewAgenda.GetDataSourceRowIndex(gridViewAgenda.FocusedRowHandle) < (_agendaItems.Count - 1));
 

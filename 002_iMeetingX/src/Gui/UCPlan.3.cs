@@ -8,20 +8,16 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
-using DevExpress.Utils.Commands;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPdfViewer;
-using DevExpress.LookAndFeel.Design;
 using iMeetingX.Gui.Helpers;
 
 namespace iMeetingX.Gui {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using iMeetingX.Gui.Forms;
 using iMeetingX.Gui.Helpers;
-using iMeetingX.Schedule;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using iMeetingX.DataModel;
@@ -12,18 +11,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using System.IO.Packaging;
 using Microsoft.Win32;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.Utils.DragDrop;
 using iMeetingX.Properties;
 using DevExpress.XtraEditors.Controls;
-using iMeetingX.UIServices;
 using iMeetingX.Reports;
-using DevExpress.Office.Crypto.ENumerations;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Office.Utils;
 
 namespace iMeetingX.Gui
 {

@@ -11,13 +11,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting.BarCode;
 
 using iMeetingX.DataModel;
 using iMeetingX.Gui.Helpers;
-using iMeetingX.HelperClasses;
 using iMeetingX.Properties;
-using iMeetingX.Report;
 
 namespace iMeetingX.Gui {
     public partial class UCPlan : UCBase {

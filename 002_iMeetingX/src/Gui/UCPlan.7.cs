@@ -13,7 +13,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DragDropLib;
@@ -46,7 +45,7 @@ namespace iMeetingX.Gui
                     if (dataRowHandle >= 0 && dataRowHandle < _attachments.Count)
                     {
                         selection.Add(_attachments[dataRowHandle]);
-                        dragFileNames.Add(System.IO.Path.Combine(_project.AttachmentsFolder, _attachments[dataRowHandle].AttachmentItem.FileName));
+                        dragFileNames.Add(_attachments[dataRowHandle].AttachmentItem.FilePath);
                     }
                 }
                 if (selection.Count == 0)

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
-using Utils = iMeetingX.Framework.Utils;
 using IMMeeting = iMeetingX.DataModel.IMMeeting;
 using IMParticipant = iMeetingX.DataModel.IMParticipant;
 using IMProject = iMeetingX.DataModel.IMProject;
@@ -263,7 +262,7 @@ namespace iMeetingX.Gui {
         addTemplate ();
         break;
       case 10:
-        bbiAttachmentAdd.PerformClick ();
+        bbiParticipantAdd.PerformClick ();
         break;
       case 11:
         bbiObjectiveAdd.PerformClick ();

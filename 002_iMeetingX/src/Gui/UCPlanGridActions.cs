@@ -14,10 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using iMeetingX.DataModel;
 using iMeetingX.Gui.Helpers;
 using iMeetingX.Gui.Forms;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.Drawing;
-using iMeetingX.Code.Common;
 
 namespace iMeetingX.Gui
 {
@@ -308,7 +304,7 @@ namespace iMeetingX.Gui
 
 			IMMeetingObjective objective = new IMMeetingObjective(meeting);
 			objective.Type = type;
-			if (type == IMObjectiveType.Normal)
+			if (type == IMObjectiveType.Objective)
 				objective.Title = Utils.LocalizedString("DefaultNewObjectiveName", MEETING_OBJECTIVES_STRINGS);
 			else
 				objective.Title = Utils.LocalizedString("DefaultNewNoneObjectiveName", MEETING_OBJECTIVES_STRINGS);
@@ -572,7 +568,7 @@ namespace iMeetingX.Gui
 				return;
 
 			int index = gridViewAgenda.GetDataSourceRowIndex(handle);
-			if (_agendaItems[index].AgendaItem.Delay.Minutes == 0)
+			if (_agendaItems[index].AgendaItem.Delay.TotalMinutes == 0)
 				return;
 
 			_project.ChangeAgendaItem(_agendaItems[index].AgendaItem, "Delay", null);

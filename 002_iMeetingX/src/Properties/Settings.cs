@@ -42,7 +42,6 @@ namespace iMeetingX.Properties
         [UserScopedSetting, DefaultSettingValue("True")] public bool UseSmtpServer { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("False")] public bool EmailSetupValid { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("False")] public bool ExcludeAuthorWhenSendingMails { get => get<bool>(); set => set(value); }
-        [UserScopedSetting, DefaultSettingValue("False")] public bool GenerateSeparateEmails { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("False")] public bool GenerateSeparateMails { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("True")] public bool SMTPAutoSettings { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("")] public string SMTPFrom { get => get<string>(); set => set(value); }
@@ -55,7 +54,7 @@ namespace iMeetingX.Properties
 
         // Layout
         [UserScopedSetting, DefaultSettingValue("True")] public bool RibbonExpanded { get => get<bool>(); set => set(value); }
-        [UserScopedSetting, DefaultSettingValue("0")] public int CurrentViewIndex { get => get<int>(); set => set(value); }
+        [UserScopedSetting, DefaultSettingValue("1")] public int CurrentViewIndex { get => get<int>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("True")] public bool InitiatePanel1Expanded { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("True")] public bool InitiatePanel2Expanded { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("True")] public bool InitiatePanel3Expanded { get => get<bool>(); set => set(value); }

@@ -29,7 +29,7 @@ namespace iMeetingX.Tasks
 
     public class IMTask : IDisposable
     {
-        public const string IM_FEEDBACK_URL = "https://backoffice.example/services/feedback.ashx";
+        public static string IM_FEEDBACK_URL => Properties.Settings.Default.BackofficeBaseAddress + "services/feedback.ashx";
 
         public event IMTaskEventHandler WillStart;
         public event IMTaskEventHandler DidFinish;

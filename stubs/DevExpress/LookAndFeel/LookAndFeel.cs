@@ -16,11 +16,9 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get => skinName; set { skinName = value; OnStyleChanged(); } }
         public LookAndFeelStyle Style { get => style; set { style = value; OnStyleChanged(); } }
         public bool UseDefaultLookAndFeel { get => useDefault; set { if (useDefault == value) return; useDefault = value; OnStyleChanged(); } }
-        public bool UseWindowsXPTheme { get; set; }
         public UserLookAndFeel ParentLookAndFeel { get => parent; set { if (parent == value) return; parent = value; OnStyleChanged(); } }
         /// <summary>The look and feel in force: the parent's, the default one, or this one.</summary>
         public UserLookAndFeel ActiveLookAndFeel => parent != null ? parent.ActiveLookAndFeel : useDefault && this != Default ? Default : this;
-        public string ActiveSkinName => ActiveLookAndFeel.SkinName;
         public void SetSkinStyle(string skin) { skinName = skin; style = LookAndFeelStyle.Skin; useDefault = false; OnStyleChanged(); }
         public void Assign(UserLookAndFeel src) { skinName = src.skinName; style = src.style; useDefault = src.useDefault; parent = src.parent; OnStyleChanged(); }
         protected void OnStyleChanged() => StyleChanged?.Invoke(this, EventArgs.Empty);

@@ -20,7 +20,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -58,10 +57,8 @@ namespace DevExpress.Utils
         public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; OnChanged(); } }
         public Color ForeColor { get => fore; set { fore = value; OnChanged(); } }
         public Color BackColor { get => back; set { back = value; OnChanged(); } }
-        public Color BackColor2 { get => back2; set { back2 = value; OnChanged(); } }
         public Color BorderColor { get => border; set { border = value; OnChanged(); } }
         public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public FontStyle FontStyleDelta { get => styleDelta; set { styleDelta = value; OnChanged(); } }
         public float FontSizeDelta { get => sizeDelta; set { sizeDelta = value; OnChanged(); } }
         internal bool HasFont => font != null || styleDelta != FontStyle.Regular || sizeDelta != 0;
@@ -99,10 +96,8 @@ namespace DevExpress.Utils
         public Brush GetForeBrush(GraphicsCache cache) => new SolidBrush(GetForeColor());
         public Brush GetBackBrush(GraphicsCache cache) => new SolidBrush(GetBackColor());
         public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
-        public StringFormat GetStringFormat(TextOptions options) => (options ?? TextOptions).GetStringFormat();
         public void FillRectangle(GraphicsCache cache, Rectangle bounds) { using (var b = GetBackBrush(cache)) cache.FillRectangle(b, bounds); }
         public void DrawBackground(GraphicsCache cache, Rectangle bounds) => FillRectangle(cache, bounds);
-        public void DrawString(GraphicsCache cache, string text, Rectangle bounds) { using (var b = GetForeBrush(cache)) cache.DrawString(text, GetFont(), b, bounds, GetStringFormat()); }
 
         public void Assign(AppearanceObject src)
         {
@@ -110,30 +105,17 @@ namespace DevExpress.Utils
             font = src.font; fore = src.fore; back = src.back; back2 = src.back2; border = src.border;
             styleDelta = src.styleDelta; sizeDelta = src.sizeDelta; Image = src.Image;
             var o = src.Options; Options.UseFont = o.UseFont; Options.UseForeColor = o.UseForeColor; Options.UseBackColor = o.UseBackColor;
-            Options.UseBorderColor = o.UseBorderColor; Options.UseTextOptions = o.UseTextOptions; Options.UseImage = o.UseImage;
+            Options.UseBorderColor = o.UseBorderColor; Options.UseTextOptions = o.UseTextOptions;
             var t = src.TextOptions; TextOptions.HAlignment = t.HAlignment; TextOptions.VAlignment = t.VAlignment;
             TextOptions.WordWrap = t.WordWrap; TextOptions.Trimming = t.Trimming; TextOptions.HotkeyPrefix = t.HotkeyPrefix;
             OnChanged();
         }
-        public void Reset() => Assign(new AppearanceObject());
         public void Dispose() { }
         public override string ToString() => Name ?? "";
         static class Control { public static Font DefaultFont => System.Windows.Forms.Control.DefaultFont; }
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceObjectEx : AppearanceObject { }
-
-    /// <summary>Normal/hovered/pressed/disabled appearances of an element.</summary>
-    public class StateAppearances
-    {
-        public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
-        public AppearanceObject Focused { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
-    }
 }
 
 namespace DevExpress.Utils.Drawing
@@ -148,11 +130,6 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string s, Font font, Brush brush, RectangleF r, StringFormat f) => Graphics.DrawString(s, font, brush, r, f);
         public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
-        public void DrawRectangle(Pen pen, Rectangle r) => Graphics.DrawRectangle(pen, r);
-        public void DrawImage(Image image, Rectangle r) => Graphics.DrawImage(image, r);
-        public Brush GetSolidBrush(Color c) => new SolidBrush(c);
-        public Pen GetPen(Color c) => new Pen(c);
-        public SizeF CalcTextSize(string s, Font font, StringFormat f, int width) => Graphics.MeasureString(s, font, width, f);
         public void Dispose() { }
     }
 }

@@ -109,7 +109,6 @@ namespace DevExpress.Utils.Animation
         public TransitionManager(IContainer container) : this() { container?.Add(this); }
         public Collection<Transition> Transitions { get; } = new Collection<Transition>();
         public bool ShowWaitingIndicator { get; set; }
-        public bool IsTransition => current != null;
         public void StartTransition(Control control) { current = control; control?.SuspendLayout(); }
         public void EndTransition() { var c = current; current = null; if (c != null) { c.ResumeLayout(); c.Invalidate(); } }
     }

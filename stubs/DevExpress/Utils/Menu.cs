@@ -19,7 +19,7 @@ namespace DevExpress.Utils.Menu
         public Image Image { get; set; }
         public event EventHandler Click;
         public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
-        internal virtual ToolStripItem CreateStripItem()
+        internal ToolStripItem CreateStripItem()
         {
             var i = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, Tag = this };
             i.Click += (s, e) => PerformClick();
@@ -27,39 +27,12 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuCheckItem : DXMenuItem
-    {
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
-        public bool Checked { get; set; }
-        public event EventHandler CheckedChanged;
-        internal override ToolStripItem CreateStripItem()
-        {
-            var i = (ToolStripMenuItem)base.CreateStripItem();
-            i.Checked = Checked;
-            i.Click += (s, e) => { Checked = !Checked; CheckedChanged?.Invoke(this, EventArgs.Empty); };
-            return i;
-        }
-    }
-
     public class DXMenuItemCollection : Collection<DXMenuItem> { }
 
-    public class DXSubMenuItem : DXMenuItem
-    {
-        public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
-        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
-        internal override ToolStripItem CreateStripItem()
-        {
-            var i = (ToolStripMenuItem)base.CreateStripItem();
-            foreach (var c in Items) { if (c.BeginGroup) i.DropDownItems.Add(new ToolStripSeparator()); i.DropDownItems.Add(c.CreateStripItem()); }
-            return i;
-        }
-    }
-
-    public class DXPopupMenu : DXSubMenuItem
+    public class DXPopupMenu : DXMenuItem
     {
         public DXPopupMenu() { }
+        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
         /// <summary>Shows the items as a context menu at a point of a control.</summary>
         public void ShowPopup(Control control, Point pt)
         {

@@ -98,7 +98,7 @@ namespace DevExpress.XtraBars
         {
             foreach (var old in dst.Cast<ToolStripItem>().ToList())
             {
-                if (old is ToolStripDropDownItem d && d.DropDown.Tag is IBarDropDown) d.DropDown = null;
+                if (old is ToolStripDropDownItem d && d.DropDown.Tag is IBarDropDown) d.DropDown = new ToolStripDropDown();
                 old.Dispose();
             }
             dst.Clear();
@@ -246,7 +246,7 @@ namespace DevExpress.XtraBars
         public object DropDownControl { get => dropDownControl; set { dropDownControl = value; Relayout(); } }
         public bool ActAsDropDown { get => actAsDropDown; set { actAsDropDown = value; Relayout(); } }
         public bool AllowDrawArrow { get; set; } = true;
-        public DefaultBoolean AllowDrawArrowInMenu { get; set; }
+        public bool AllowDrawArrowInMenu { get; set; } = true;
         public bool AllowAllUp { get; set; }
         public int GroupIndex { get; set; }
         public bool DropDownEnabled { get; set; } = true;
@@ -362,7 +362,7 @@ namespace DevExpress.XtraBars
     /// <summary>An item whose sub menu lists its Strings; a click there sets DataIndex and raises ListItemClick.</summary>
     public class BarListItem : BarItem
     {
-        public List<string> Strings { get; } = new List<string>();
+        public BarListStrings Strings { get; } = new BarListStrings();
         public int DataIndex { get; set; } = -1;
         public bool ShowChecks { get; set; }
         public bool ShowNumbers { get; set; }
@@ -461,5 +461,11 @@ namespace DevExpress.XtraBars
         public bool Contains(BarItem item) => list.Contains(item);
         public IEnumerator<BarItem> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
+    }
+
+    /// <summary>The texts of a list item; the designer adds them as objects.</summary>
+    public class BarListStrings : List<string>
+    {
+        public void AddRange(object[] items) { foreach (object o in items) Add(Convert.ToString(o)); }
     }
 }

@@ -11,8 +11,10 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class BaseEdit : Control
+    public class BaseEdit : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         object editValue; bool syncing;
         readonly RepositoryItem properties;
 
@@ -60,7 +62,7 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties => properties;
-        public virtual string EditorTypeName => properties.EditorTypeName;
+        public virtual string EditorTypeName => GetType().Name;
         public UserLookAndFeel LookAndFeel => properties.LookAndFeel;
         public IDXMenuManager MenuManager { get; set; }
         public ToolTipController ToolTipController { get; set; }
@@ -70,9 +72,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
         public bool IsModified { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
-        public bool EnterMoveNextControl { get; set; }
         public override bool AllowDrop { get => base.AllowDrop; set { base.AllowDrop = value; if (Inner != null) Inner.AllowDrop = value; } }
-        public bool IsEditorActive => ContainsFocus;
         public override bool Focused => ContainsFocus;
 
         public event EventHandler EditValueChanged;
@@ -82,7 +82,6 @@ namespace DevExpress.XtraEditors
 
         [Bindable(true)]
         public virtual object EditValue { get => editValue; set => SetEditValue(value, false); }
-        public object OldEditValue { get; private set; }
 
         /// <summary>Stores a new value, raising EditValueChanging/Changed; pushes it to the native control unless it came from there.</summary>
         protected void SetEditValue(object value, bool fromInner)
@@ -91,7 +90,6 @@ namespace DevExpress.XtraEditors
             var ch = new ChangingEventArgs(editValue, value);
             OnEditValueChanging(ch);
             if (ch.Cancel) { if (fromInner) PushToInner(); return; }
-            OldEditValue = editValue;
             editValue = ch.NewValue;
             if (fromInner) IsModified = true;
             if (!fromInner || !Equals(ch.NewValue, value)) PushToInner();
@@ -114,7 +112,6 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Inner != null && Inner.CanFocus) Inner.Focus(); }
 
         public override string Text { get => Inner != null ? Inner.Text : base.Text; set { if (Inner != null) Inner.Text = value; else base.Text = value; } }
-        public void SendKey(Keys key) => OnKeyDown(new KeyEventArgs(key));
 
         /// <summary>Re-reads the settings in Properties (read-only state, appearance).</summary>
         protected internal virtual void OnPropertiesChanged()
@@ -124,9 +121,10 @@ namespace DevExpress.XtraEditors
             if (Inner == null) return;
             if (a.Options.UseFont) Inner.Font = a.GetFont();
             if (!a.ForeColor.IsEmpty) Inner.ForeColor = a.ForeColor;
-            if (!a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            if (!a.BackColor.IsEmpty && a.BackColor.A == 255) Inner.BackColor = a.BackColor;
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
 
         /// <summary>Validates the editor: raises Validating and, if not cancelled, Validated.</summary>
         public virtual bool DoValidate()

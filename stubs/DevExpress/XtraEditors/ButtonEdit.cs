@@ -118,9 +118,10 @@ namespace DevExpress.XtraEditors
             if (q.Cancel) return;
             popup = CreatePopupForm();
             var content = CreatePopupContent();
-            var size = Properties.PopupFormSize.IsEmpty ? new Size(Width, Math.Max(content.Height, 100)) : Properties.PopupFormSize;
+            var size = Properties.PopupFormSize.IsEmpty ? new Size(Width, Math.Max(content.Height, 20)) : Properties.PopupFormSize;
             if (!Properties.PopupFormMinSize.IsEmpty) size = new Size(Math.Max(size.Width, Properties.PopupFormMinSize.Width), Math.Max(size.Height, Properties.PopupFormMinSize.Height));
-            popup.SetContent(content, size, Properties.ShowPopupCloseButton, Properties.PopupSizeable);
+            popup.OwnerEdit = this;
+            popup.SetContent(content, size, Properties.ShowPopupCloseButton);
             popup.Accepted += (s, e) => ClosePopup(true);
             popup.Deactivate += (s, e) => { if (popup != null && popup.Visible) BeginInvoke((Action)(() => ClosePopup(true))); };
             popup.Location = PointToScreen(new Point(0, Height));
@@ -209,12 +210,12 @@ namespace DevExpress.XtraEditors.Popup
             get => content;
             set { if (content != null && value == null && content.Parent == this) Controls.Remove(content); content = value; }
         }
-        internal void SetContent(Control c, Size size, bool closeButton, bool sizeable)
+        internal void SetContent(Control c, Size size, bool closeButton)
         {
             content = c;
             c.Dock = DockStyle.Fill;
             Controls.Add(c);
-            if (closeButton || sizeable)
+            if (closeButton)
             {
                 var bar = new Panel { Dock = DockStyle.Bottom, Height = 22, BackColor = SystemColors.Control };
                 var ok = new Button { Text = "OK", Dock = DockStyle.Right, Width = 60, FlatStyle = FlatStyle.Flat };

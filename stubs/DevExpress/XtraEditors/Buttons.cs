@@ -70,17 +70,14 @@ namespace DevExpress.XtraEditors
         public IDXDropDownControl DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get => arrowStyle; set { arrowStyle = value; Padding = new Padding(0, 0, value == DropDownArrowStyle.Hide ? 0 : ArrowWidth, 0); Invalidate(); } }
-        public bool IsOpened => DropDownControl != null && DropDownControl.Visible;
-        public event EventHandler ArrowButtonClick;
         bool arrowClick;
 
         public void ShowDropDown() => DropDownControl?.Show(this, PointToScreen(new Point(0, Height)));
-        public void HideDropDown() => DropDownControl?.Hide();
 
         protected override void OnMouseDown(MouseEventArgs e) { arrowClick = arrowStyle == DropDownArrowStyle.Hide || ActAsDropDown || e.X >= Width - ArrowWidth; base.OnMouseDown(e); }
         protected override void OnClick(EventArgs e)
         {
-            if (arrowClick && DropDownControl != null) { arrowClick = false; ArrowButtonClick?.Invoke(this, EventArgs.Empty); ShowDropDown(); return; }
+            if (arrowClick && DropDownControl != null) { arrowClick = false; ShowDropDown(); return; }
             base.OnClick(e);
         }
         protected override void OnPaint(PaintEventArgs e)

@@ -37,7 +37,6 @@ namespace DevExpress.XtraEditors
             IsModified = true;
         }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public bool Checked { get => Equals(EditValue, Properties.ValueChecked); set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
         public CheckState CheckState
         {
@@ -54,7 +53,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseCheckedChanged(this);
         }
         protected internal override void OnPropertiesChanged()
         {
@@ -91,7 +90,9 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
+        /// <summary>Raised by each editor of this item when its check state changes (the editor is the sender).</summary>
+        public event EventHandler CheckedChanged;
+        internal void RaiseCheckedChanged(CheckEdit editor) => CheckedChanged?.Invoke(editor, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new CheckEdit();
         public override string GetDisplayText(object editValue) => Equals(editValue, ValueChecked) ? "Checked" : Equals(editValue, ValueUnchecked) ? "Unchecked" : "";
     }

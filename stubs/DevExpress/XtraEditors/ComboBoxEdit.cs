@@ -24,14 +24,13 @@ namespace DevExpress.XtraEditors
         {
             var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false, DrawMode = DrawMode.OwnerDrawFixed };
             cb.DrawItem += (s, e) => DrawItem(e);
-            cb.SelectedIndexChanged += (s, e) => { OnInnerChanged(ValueOf(cb.SelectedIndex)); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); };
+            cb.SelectedIndexChanged += (s, e) => { OnInnerChanged(ValueOf(cb.SelectedIndex)); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
             cb.TextChanged += (s, e) => { if (cb.SelectedIndex < 0 && cb.DropDownStyle != ComboBoxStyle.DropDownList) OnInnerChanged(cb.Text); };
             cb.DropDown += (s, e) => { var q = new CancelEventArgs(); QueryPopUp?.Invoke(this, q); Popup?.Invoke(this, EventArgs.Empty); };
             cb.DropDownClosed += (s, e) => Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
             return cb;
         }
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event ClosedEventHandler Closed;
@@ -130,8 +129,6 @@ namespace DevExpress.XtraEditors
             }
             base.OnValidating(e);
         }
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEdit.Field(GetSelectedDataRow(), fieldName);
         protected override Control CreatePopupContent()
         {
             var list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
@@ -191,7 +188,6 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
         public new ImageComboBoxItem this[int index] => (ImageComboBoxItem)base[index];
-        public ImageComboBoxItem GetItem(object value) { foreach (ImageComboBoxItem i in this) if (Equals(i.Value, value)) return i; return null; }
     }
 
     public class ProcessNewValueEventArgs : EventArgs
@@ -242,9 +238,7 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items => items ?? (items = CreateItemCollection());
         protected virtual ComboBoxItemCollection CreateItemCollection() => new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
 
@@ -252,15 +246,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         protected override ComboBoxItemCollection CreateItemCollection() => new ImageComboBoxItemCollection();
         public new ImageComboBoxItemCollection Items => (ImageComboBoxItemCollection)base.Items;
-        /// <summary>An ImageList or ImageCollection.</summary>
+        /// <summary>An ImageList.</summary>
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
         internal Image GetImage(int index)
         {
             if (index < 0) return null;
             if (SmallImages is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
-            if (SmallImages is DevExpress.Utils.ImageCollection ic) return index < ic.Images.Count ? ic.Images[index] : null;
             return null;
         }
         public override string GetDisplayText(object editValue)
@@ -278,6 +270,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEdit : RepositoryItemPopupBase
     {
+        public RepositoryItemLookUpEdit() { ShowPopupCloseButton = false; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
@@ -286,8 +279,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
         public DevExpress.XtraEditors.PopupFilterMode PopupFilterMode { get; set; }
-        public DevExpress.XtraEditors.Controls.TextEditStyles SearchMode { get; set; }
         public bool AllowDropDownWhenReadOnly { get; set; }
+        public DevExpress.Utils.DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
+        public bool ShowLines { get; set; } = true;
         /// <summary>The rows of DataSource (a list, or a list source).</summary>
         internal List<object> Rows
         {
@@ -304,7 +298,6 @@ namespace DevExpress.XtraEditors.Repository
             return p != null ? p.GetValue(row) : null;
         }
         public object GetRowByKeyValue(object keyValue) => Rows.FirstOrDefault(r => Equals(Field(r, ValueMember), keyValue) || (keyValue != null && Convert.ToString(Field(r, ValueMember)) == Convert.ToString(keyValue)));
-        public object GetDisplayValueByKeyValue(object keyValue) => Field(GetRowByKeyValue(keyValue), DisplayMember);
         public override string GetDisplayText(object editValue)
         {
             var row = GetRowByKeyValue(editValue);
@@ -317,7 +310,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Color[] CustomColors { get; set; } = new Color[0];
         public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
         public override BaseEdit CreateEditor() => new ColorEdit();
     }
 }

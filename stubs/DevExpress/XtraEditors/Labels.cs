@@ -24,7 +24,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
         public string ToolTip { get; set; }
-        public bool AllowHtmlString { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public new LabelAutoSizeMode AutoSizeMode
         {
@@ -55,24 +54,23 @@ namespace DevExpress.XtraEditors
     public class HyperlinkLabelControl : LabelControl
     {
         public HyperlinkLabelControl() { Cursor = Cursors.Hand; ForeColor = Color.RoyalBlue; Appearance.FontStyleDelta = FontStyle.Underline; }
-        public event OpenLinkEventHandler HyperlinkClick;
-        protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new OpenLinkEventArgs(Text)); }
     }
 
     public enum Alignment { Default, Near, Center, Far }
 
     /// <summary>A thin line across its bounds.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
         public SeparatorControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); Padding = new Padding(9); TabStop = false; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public Color LineColor { get; set; } = Color.Empty;
-        public int LineThickness { get; set; } = 1;
         public Orientation LineOrientation { get; set; }
         public Alignment LineAlignment { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var p = new Pen(LineColor.IsEmpty ? SystemColors.ControlDark : LineColor, LineThickness))
+            using (var p = new Pen(LineColor.IsEmpty ? SystemColors.ControlDark : LineColor, 1))
             {
                 var r = new Rectangle(Padding.Left, Padding.Top, Math.Max(1, Width - Padding.Horizontal), Math.Max(1, Height - Padding.Vertical));
                 bool vert = LineOrientation == Orientation.Vertical;

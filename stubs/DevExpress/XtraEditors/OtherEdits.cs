@@ -207,7 +207,6 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new ProgressBar();
         public int Position { get => EditValue == null ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
         public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
         protected override void UpdateInner() { if (Bar.Style != ProgressBarStyle.Marquee) Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
         protected internal override void OnPropertiesChanged()
         {
@@ -241,7 +240,6 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         public bool HotTrackItems { get; set; }
         public bool ShowFocusRect { get; set; } = true;
-        public bool HighlightedItemStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -318,7 +316,7 @@ namespace DevExpress.XtraEditors.Repository
         public TokenEditMode EditMode { get; set; }
         public TokenEditValueType EditValueType { get; set; }
         public TokenEditAutoHeightMode AutoHeightMode { get; set; }
-        public bool DeleteTokenOnGlyphClick { get; set; }
+        public DefaultBoolean DeleteTokenOnGlyphClick { get; set; }
         public bool ShowDropDown { get; set; } = true;
         public bool UseReadOnlyAppearance { get; set; } = true;
         public Control PopupPanel { get; set; }
@@ -350,8 +348,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get => min; set { min = value; OnPropertiesChanged(); } }
         public int Maximum { get => max; set { max = value; OnPropertiesChanged(); } }
         public int Step { get; set; } = 10;
-        public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }

@@ -13,16 +13,22 @@ namespace DevExpress.XtraEditors
     {
         protected BaseSpinEdit()
         {
-            var pane = new TableLayoutPanel { Dock = DockStyle.Right, Width = 16, RowCount = 2, ColumnCount = 1, Margin = Padding.Empty, Padding = Padding.Empty };
-            pane.RowStyles.Add(new RowStyle(SizeType.Percent, 50)); pane.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
-            foreach (var up in new[] { true, false })
+            var spin = new SpinButtons { Dock = DockStyle.Right, Width = 16 };
+            spin.Spin += up => { if (!Properties.ReadOnly) DoSpin(up); };
+            Controls.Add(spin);
+        }
+        /// <summary>The up and down arrows; a click on the upper half spins up.</summary>
+        sealed class SpinButtons : Control
+        {
+            public event Action<bool> Spin;
+            public SpinButtons() { SetStyle(ControlStyles.Selectable, false); SetStyle(ControlStyles.ResizeRedraw, true); }
+            protected override void OnPaint(PaintEventArgs e)
             {
-                var b = new Button { Text = up ? "\u25B4" : "\u25BE", Dock = DockStyle.Fill, Margin = Padding.Empty, Padding = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false, Font = new System.Drawing.Font(Font.FontFamily, 6f) };
-                b.FlatAppearance.BorderSize = 0;
-                b.Click += (s, e) => { if (!Properties.ReadOnly) DoSpin(up); };
-                pane.Controls.Add(b);
+                int h = Height / 2;
+                ControlPaint.DrawScrollButton(e.Graphics, 0, 0, Width, h, ScrollButton.Up, ButtonState.Flat);
+                ControlPaint.DrawScrollButton(e.Graphics, 0, h, Width, Height - h, ScrollButton.Down, ButtonState.Flat);
             }
-            Controls.Add(pane);
+            protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); if (e.Button == MouseButtons.Left) Spin?.Invoke(e.Y < Height / 2); }
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemBaseSpinEdit();
         public new RepositoryItemBaseSpinEdit Properties => (RepositoryItemBaseSpinEdit)base.Properties;
@@ -171,12 +177,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        protected override Control CreateInner()
-        {
-            var tb = (TextBox)base.CreateInner();
-            tb.Multiline = true; tb.AcceptsReturn = true; tb.ScrollBars = ScrollBars.Vertical; tb.WordWrap = true;
-            return tb;
-        }
+        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true, AutoSize = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         protected internal override void OnPropertiesChanged()
@@ -229,8 +230,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTimeSpanEdit : RepositoryItemTimeEdit
     {
         public bool AllowEditDays { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
         public bool AllowEditSeconds { get; set; } = true;
         public override BaseEdit CreateEditor() => new TimeSpanEdit();
         /// <summary>Writes a duration by an HH/mm/ss pattern (hours are total hours).</summary>
@@ -243,11 +242,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public bool VistaEditTime { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DateTime NullDate { get; set; }
         public override BaseEdit CreateEditor() => new DateEdit();
     }
 
@@ -258,7 +254,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get => wordWrap; set { wordWrap = value; OnPropertiesChanged(); } }
         public bool AcceptsTab { get => acceptsTab; set { acceptsTab = value; OnPropertiesChanged(); } }
         public bool AcceptsReturn { get => acceptsReturn; set { acceptsReturn = value; OnPropertiesChanged(); } }
-        public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() => new MemoEdit();
     }
 }

@@ -13,13 +13,14 @@ namespace DevExpress.XtraEditors
     {
         protected override Control CreateInner()
         {
-            var tb = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            var tb = CreateTextBox();
             tb.TextChanged += (s, e) => OnInnerChanged(ParseText(tb.Text));
             tb.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowTextMenu(e.Location); };
             tb.ContextMenuStrip = new ContextMenuStrip();
             tb.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate(); };
             return tb;
         }
+        protected virtual TextBox CreateTextBox() => new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected TextBox TextBox => Inner as TextBox;
@@ -31,13 +32,11 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get => TextBox.SelectionLength; set => TextBox.SelectionLength = value; }
         public string SelectedText { get => TextBox.SelectedText; set => TextBox.SelectedText = value; }
         public void Select(int start, int length) => TextBox.Select(start, length);
-        public void DeselectAll() => TextBox.DeselectAll();
         public void Cut() => TextBox.Cut();
         public void Copy() => TextBox.Copy();
         public void Paste() => TextBox.Paste();
         public void Undo() => TextBox.Undo();
         public bool CanUndo => TextBox.CanUndo;
-        public void ScrollToCaret() => TextBox.ScrollToCaret();
 
         /// <summary>The edit menu of the text box; Properties.BeforeShowMenu may change it before it shows.</summary>
         void ShowTextMenu(Point pt)
@@ -65,7 +64,6 @@ namespace DevExpress.XtraEditors
             if (Properties.MaxLength > 0) tb.MaxLength = Properties.MaxLength;
             tb.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             if (Properties.PasswordChar != '\0') tb.PasswordChar = Properties.PasswordChar;
-            tb.CharacterCasing = Properties.CharacterCasing;
             tb.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             var h = Properties.Appearance.TextOptions.HAlignment;
             tb.TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
@@ -77,11 +75,10 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        int maxLength; char passwordChar; bool useSystemPassword; CharacterCasing casing;
+        int maxLength; char passwordChar; bool useSystemPassword;
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
         public bool UseSystemPasswordChar { get => useSystemPassword; set { useSystemPassword = value; OnPropertiesChanged(); } }
-        public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
@@ -114,10 +111,5 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool BeepOnError { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool AutoComplete { get; set; }
     }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormShowMode ShowMode { get; set; }
-        public bool AllowFormSkin { get; set; } = true;
     }
 
     public class XtraUserControl : UserControl
@@ -42,23 +41,23 @@ namespace DevExpress.XtraEditors
             public MessageForm(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
             {
                 Text = caption ?? ""; FormBorderStyle = FormBorderStyle.FixedDialog; MaximizeBox = MinimizeBox = false; ShowInTaskbar = false;
-                StartPosition = FormStartPosition.CenterParent; AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; Padding = new Padding(12);
-                var table = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, RowCount = 2, Dock = DockStyle.Fill };
-                var img = IconOf(icon);
-                if (img != null) table.Controls.Add(new PictureBox { Image = img.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(0, 0, 12, 0) }, 0, 0);
-                table.Controls.Add(new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(SmartTextWrap ? 420 : 700, 0), Margin = new Padding(0, 4, 0, 12) }, 1, 0);
-                var row = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
+                StartPosition = FormStartPosition.CenterParent;
+                int x = 14, y = 14, iconH = 0;
+                var ic = IconOf(icon);
+                if (ic != null) { Controls.Add(new PictureBox { Image = ic.ToBitmap(), Bounds = new Rectangle(x, y, 32, 32), SizeMode = PictureBoxSizeMode.CenterImage }); x += 44; iconH = 32; }
+                var size = TextRenderer.MeasureText(text ?? "", Font, new Size(SmartTextWrap ? 420 : 700, 0), TextFormatFlags.WordBreak);
+                Controls.Add(new Label { Text = text ?? "", Bounds = new Rectangle(x, y + Math.Max(0, (iconH - size.Height) / 2), size.Width + 4, size.Height + 4) });
                 var results = ResultsOf(buttons);
-                for (int i = results.Length - 1; i >= 0; i--)
+                int rowY = y + Math.Max(iconH, size.Height + 4) + 16, bw = 80, width = Math.Max(x + size.Width + 18, results.Length * (bw + 6) + 22);
+                for (int i = 0; i < results.Length; i++)
                 {
                     var r = results[i];
-                    var b = new Button { Text = r.ToString(), DialogResult = r, MinimumSize = new Size(75, 23), AutoSize = true };
-                    row.Controls.Add(b);
+                    var b = new Button { Text = r.ToString(), DialogResult = r, Bounds = new Rectangle(width - 14 - (results.Length - i) * (bw + 6) + 6, rowY, bw, 26) };
+                    Controls.Add(b);
                     if (i == 0) AcceptButton = b;
                     if (r == DialogResult.Cancel || r == DialogResult.No && results.Length == 2 || results.Length == 1) CancelButton = b;
                 }
-                table.Controls.Add(row, 0, 1); table.SetColumnSpan(row, 2);
-                Controls.Add(table);
+                ClientSize = new Size(width, rowY + 40);
             }
             static DialogResult[] ResultsOf(MessageBoxButtons b)
             {

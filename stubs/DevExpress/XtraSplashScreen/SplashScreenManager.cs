@@ -70,9 +70,7 @@ namespace DevExpress.XtraSplashScreen
             waitForm.Close(); waitForm.Dispose(); waitForm = null;
             if (Default == this) Default = null;
         }
-        public void SetWaitFormCaption(string caption) { (waitForm as WaitForm)?.SetCaption(caption); waitForm?.Refresh(); }
         public void SetWaitFormDescription(string description) { (waitForm as WaitForm)?.SetDescription(description); waitForm?.Refresh(); }
-        public void SendCommand(Enum cmd, object arg) => (waitForm as SplashFormBase)?.ProcessCommand(cmd, arg);
         protected override void Dispose(bool disposing) { if (disposing) CloseWaitForm(); base.Dispose(disposing); }
     }
 
@@ -91,10 +89,10 @@ namespace DevExpress.XtraWaitForm
     /// <summary>A form shown while the application is busy; SetCaption/SetDescription set its texts.</summary>
     public class WaitForm : DevExpress.XtraSplashScreen.SplashFormBase
     {
-        public WaitForm() { ClientSize = new Size(246, 73); }
+        public WaitForm() { ClientSize = new Size(246, 73); Padding = new Padding(1); }
+        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1); }
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
-        public bool ShowOnTopMode { get; set; }
     }
 
     public enum WaitingAnimatorType { Default, Bar, Line, Ring }
@@ -114,13 +112,10 @@ namespace DevExpress.XtraWaitForm
         }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceDescription { get; } = new DevExpress.Utils.AppearanceObject();
         public string Caption { get => caption; set { caption = value; Invalidate(); } }
         public string Description { get => description; set { description = value; Invalidate(); } }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
         public int BarAnimationElementThickness { get; set; } = 5;
-        public WaitingAnimatorType WaitAnimationType { get; set; }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); timer.Enabled = Visible; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); timer.Enabled = Visible; }
         protected override void OnPaint(PaintEventArgs e)
@@ -132,23 +127,9 @@ namespace DevExpress.XtraWaitForm
             using (var p = new Pen(SystemColors.Highlight, Math.Max(2, d / 8)))
                 g.DrawArc(p, ring, step * 30 % 360, 270);
             var text = new Rectangle(ring.Right + 8, 0, Width - ring.Right - 10, Height);
-            string s = (ShowCaption ? caption : "") + (ShowCaption && ShowDescription ? "\n" : "") + (ShowDescription ? description : "");
+            string s = (ShowCaption ? caption + "\n" : "") + description;
             TextRenderer.DrawText(g, s, Font, text, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }
         protected override void Dispose(bool disposing) { if (disposing) timer.Dispose(); base.Dispose(disposing); }
-    }
-}
-
-namespace DevExpress.Skins
-{
-    /// <summary>Holds the registered skin assemblies (painting stays native).</summary>
-    public class SkinManager
-    {
-        public static SkinManager Default { get; } = new SkinManager();
-        public static bool AllowFormSkins { get; private set; }
-        public static void EnableFormSkins() => AllowFormSkins = true;
-        public static void DisableFormSkins() => AllowFormSkins = false;
-        public System.Collections.Generic.List<Assembly> Assemblies { get; } = new System.Collections.Generic.List<Assembly>();
-        public void RegisterAssembly(Assembly assembly) { if (!Assemblies.Contains(assembly)) Assemblies.Add(assembly); }
     }
 }

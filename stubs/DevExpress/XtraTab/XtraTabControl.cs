@@ -35,9 +35,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Visible = false; Dock = DockStyle.Fill; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DefaultBoolean ShowCloseButton { get; set; }
-        public bool PageVisible { get; set; } = true;
         public Image Image { get; set; }
-        public string Tooltip { get; set; }
         internal XtraTabControl Owner => Parent as XtraTabControl;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Owner?.Invalidate(); }
     }

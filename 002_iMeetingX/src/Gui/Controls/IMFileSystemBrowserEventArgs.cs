@@ -1,10 +1,8 @@
 using System;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Utilities;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraPdfViewer;
 
 namespace iMeetingX.Gui.Controls
@@ -13,4 +11,9 @@ namespace iMeetingX.Gui.Controls
     {
         public string Filename;
     }
+}
+
+namespace iMeetingX.Gui.Controls
+{
+    public delegate void IMFileSystemBrowserEventHandler(object sender, IMFileSystemBrowserEventArgs e);
 }

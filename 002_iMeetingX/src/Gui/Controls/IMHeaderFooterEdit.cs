@@ -10,7 +10,6 @@ using iMeetingX.Properties;
 using System.IO;
 using Microsoft.Win32;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraBars.Helpers;
 
 namespace iMeetingX.Gui.Controls {
     public partial class IMHeaderFooterEdit : UserControl {
@@ -226,7 +225,7 @@ namespace iMeetingX.Gui.Controls {
                     peImage.Image = _currentPrintInfo.FooterImage;
                     edtHeight.EditValue = Utils.HundrethsOfAnInchToCmOrInch(_currentPrintInfo.FooterHeight);
                 }
-                edtText.Rtf = convertTokensForDisplay(selectedText);
+                edtText.Rtf = convertTokensForDisplay(selectedText) ?? "";
                 edtText.Modified = false;
                 peImage.Enabled = true;
                 edtText.Enabled = true;

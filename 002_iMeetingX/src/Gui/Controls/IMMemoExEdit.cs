@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using System.Drawing;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 
@@ -33,6 +34,40 @@ namespace iMeetingX.Gui.Controls
 		public new RepositoryItemIMMemoExEdit Properties
 		{
 			get { return base.Properties as RepositoryItemIMMemoExEdit; }
+		}
+	}
+
+	/// <summary>
+	/// The settings of an IMMemoExEdit: those of a memo drop-down plus the memo settings its closed text
+	/// area is painted with.
+	/// </summary>
+	public class RepositoryItemIMMemoExEdit : RepositoryItemMemoExEdit
+	{
+		public const string IMMemoExEditName = "IMMemoExEdit";
+
+		static RepositoryItemIMMemoExEdit()
+		{
+			Register();
+		}
+
+		public static void Register()
+		{
+			if (!EditorRegistrationInfo.Default.Editors.Contains(IMMemoExEditName))
+				EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(IMMemoExEditName, typeof(IMMemoExEdit), typeof(RepositoryItemIMMemoExEdit), typeof(IMMemoExEditViewInfo), new IMMemoExEditPainter(), true));
+		}
+
+		public override string EditorTypeName
+		{
+			get { return IMMemoExEditName; }
+		}
+
+		public RepositoryItemMemoEdit Memo { get; set; } = new RepositoryItemMemoEdit();
+
+		public bool IsHeightAdaptable { get; set; }
+
+		public override BaseEdit CreateEditor()
+		{
+			return new IMMemoExEdit();
 		}
 	}
 

@@ -168,8 +168,7 @@ namespace iMeetingX.Gui.Forms
 
         /// <summary>
         /// Updates one existing row in place. It does nothing for a task whose Panel is still null.
-        /// The error branch only switches a row into the error look; the normal look comes back
-        /// only when `RefreshList` rebuilds the rows.
+        /// A failed task gets the error look (Restart); a restarted one gets the normal look back.
         /// </summary>
         public void RefreschTask(iMeetingX.Tasks.IMTask task)
         {
@@ -190,6 +189,12 @@ namespace iMeetingX.Gui.Forms
                     task.Panel.warningIcon.Visible = true;
                     task.Panel.btnTaskCancel.Text = Utils.LocalizedString("Restart", LOCALE_FILE);
                     task.Panel.lblTaskState.ToolTip = Utils.LocalizedString("ClickToShowLog", LOCALE_FILE);
+                }
+                else
+                {
+                    task.Panel.warningIcon.Visible = false;
+                    task.Panel.btnTaskCancel.Text = Utils.LocalizedString("Cancel", LOCALE_FILE);
+                    task.Panel.lblTaskState.ToolTip = "";
                 }
                 task.Panel.Invalidate();
             }

@@ -171,7 +171,7 @@ namespace iMeetingX.Gui.Forms
             get => 
                 this.labelControl1.Text;
             set => 
-                (this.labelControl1.Text = value);
+                this.labelControl1.Text = value;
         }
     }
 }

@@ -101,7 +101,7 @@ namespace iMeetingX.Gui.Forms
             pictureBox1.Visible = false;
 
             cbAlwaysShowPreview.Checked = Properties.Settings.Default.AlwaysPreviewDocuments;
-            cbCreateSeparateEmails.Checked = Properties.Settings.Default.GenerateSeparateEmails;
+            cbCreateSeparateEmails.Checked = Properties.Settings.Default.GenerateSeparateMails;
             cbExcludeAuthor.Checked = Properties.Settings.Default.ExcludeAuthorWhenSendingMails;
 
             cbAutomaticallyCheckNews.Checked = Properties.Settings.Default.AutomaticallyCheckForNews;
@@ -219,7 +219,7 @@ namespace iMeetingX.Gui.Forms
             }
 
             Properties.Settings.Default.AlwaysPreviewDocuments = cbAlwaysShowPreview.Checked;
-            Properties.Settings.Default.GenerateSeparateEmails = cbCreateSeparateEmails.Checked;
+            Properties.Settings.Default.GenerateSeparateMails = cbCreateSeparateEmails.Checked;
             Properties.Settings.Default.ExcludeAuthorWhenSendingMails = cbExcludeAuthor.Checked;
 
             Properties.Settings.Default.AutomaticallyCheckForNews = cbAutomaticallyCheckNews.Checked;

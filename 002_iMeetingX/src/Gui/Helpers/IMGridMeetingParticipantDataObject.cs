@@ -66,9 +66,8 @@ namespace iMeetingX.Gui.Helpers
             {
                 if ((int) _meetingParticipant.State != value)
                 {
-                    _meetingParticipant.State = (iMeetingX.DataModel.IMMeetingParticipantState) value;
                     var project = _meetingParticipant.Meeting.Project;
-                    project.ChangeMeetingParticipant(_meetingParticipant, "State", value);
+                    project.ChangeMeetingParticipant(_meetingParticipant, "State", (iMeetingX.DataModel.IMMeetingParticipantState) value);
                     project.UndoManager.SetActionName(Utils.LocalizedString("UndoParticipantState",
                         "IMPerformViewStrings"));
                 }

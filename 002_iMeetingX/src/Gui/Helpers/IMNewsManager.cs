@@ -12,7 +12,7 @@ namespace iMeetingX.Gui.Helpers
 
     public class IMNewsManager
     {
-        private string NEWSFEED_URL = "https://backoffice.example/services/newscast.ashx?TGAppIdentifier=YOUR_APP_IDENTIFIER";
+        private string NEWSFEED_URL => Properties.Settings.Default.BackofficeBaseAddress + "services/newscast.ashx?TGAppIdentifier=YOUR_APP_IDENTIFIER";
 
         private string _newsfeedFilename;
         private string _newsfeedNewFilename;

@@ -11,7 +11,7 @@ namespace iMeetingX.Gui.Helpers
         private string _filename;
         private string _newFilename;
         private string _lastError;
-        private const string GENERATOR_URL = "https://backoffice.example/services/trial_generator.ashx?TGAppIdentifier=YOUR_APP_IDENTIFIER";
+        private static string GENERATOR_URL => Properties.Settings.Default.BackofficeBaseAddress + "services/trial_generator.ashx?TGAppIdentifier=YOUR_APP_IDENTIFIER";
 
         public event EventHandler DownloadCompleted;
         public event EventHandler OnError;

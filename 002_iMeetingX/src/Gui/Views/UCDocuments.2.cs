@@ -15,13 +15,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
 using iMeetingX.Reports;
-using TraceLog;
 using iMeetingX.DataModel;
 using iMeetingX.Gui.Controls;
 using iMeetingX.Properties;
-using iMeetingX.Gui.Dialogs;
 
 namespace iMeetingX.Gui.Views
 {

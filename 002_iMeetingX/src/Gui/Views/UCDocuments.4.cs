@@ -1,7 +1,6 @@
 using iMeetingX.Gui.Views;
 using System;
 using System.Linq;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -11,7 +10,6 @@ using DevExpress.XtraBars.Ribbon;
 using System.Management;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraReports.Parameters;
 using System.Windows.Forms.VisualStyles;
 
 namespace iMeetingX.Gui.Views
@@ -27,7 +25,7 @@ namespace iMeetingX.Gui.Views
 			if (e.Item.Checked == false)
 				return;
 		
-			this._currentPrintInfo.Project.ChangePrintInfoValue(this._currentPrintInfo, "PrinterName", e.Item.Caption.TrimStart());
+			this._currentPrintInfo.Project.ChangePrintInfoValue(this._currentPrintInfo, "PrinterName", e.Item == e.Gallery.Groups[0].Items[0] ? "" : e.Item.Caption.TrimStart());
 			this._currentPrintInfo.Project.UndoManager.SetActionName(Utils.LocalizedString("ITUndoActionSetPrintInfoPrinter", LOCALE_FILE));
 		}
 

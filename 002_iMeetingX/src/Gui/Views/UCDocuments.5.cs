@@ -7,14 +7,11 @@ using System.Windows.Forms;
 using iMeetingX.Reports;
 using iMeetingX.Gui.Helpers;
 using iMeetingX.DataModel;
-using iMeetingX.Gui.Dialogs;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
-using iMeetingX.Gui.Views.Util;
 using System.Xml;
 using DevExpress.XtraReports;
 

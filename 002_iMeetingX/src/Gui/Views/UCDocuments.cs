@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using DevExpress.DocumentView;
 using DevExpress.Pdf;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -15,11 +14,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using Ionic.Zlib;
 using Microsoft.CSharp;
-using iMeetingX.Layouts;
 using iMeetingX.Gui.Controls;
 using iMeetingX.DataModel;
 using iMeetingX.Reports;
-using iMeetingX.Resources;
 
 namespace iMeetingX.Gui.Views
 {

@@ -15,7 +15,6 @@ using DevExpress.XtraPrinting.Control;
 using iMeetingX.DataModel;
 using System.Linq;
 using iMeetingX.Gui.Helpers;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraPdfViewer;
 using DevExpress.Pdf;
 using System.Media;
@@ -169,7 +168,7 @@ namespace iMeetingX.Gui.Views
 
             if ((_currentMeeting == null) && (_currentEntryList == null))
             {
-                IMView mainView = MainForm.CurrentView;
+                UCBase mainView = MainForm.CurrentView;
                 mainView.GetPrintData(this);
             }
         }
@@ -567,7 +566,7 @@ namespace iMeetingX.Gui.Views
             this.Mode = IMPrintMode.SendReport;
             _currentMeeting = null;
             _currentEntryList = entryList;
-            this.CurrentPrintInfo = iMeetingX.MainForm.CurrentProject.PrintInfoForReport("IMReportMeetingEntries");
+            this.CurrentPrintInfo = MainForm.CurrentProject.PrintInfoForReport("IMReportMeetingEntries");
         }
 
         public void PrintEntryList(List<IMMeetingEntry> entryList)
@@ -575,7 +574,7 @@ namespace iMeetingX.Gui.Views
             this.Mode = IMPrintMode.PrintReport;
             _currentMeeting = null;
             _currentEntryList = entryList;
-            this.CurrentPrintInfo = iMeetingX.MainForm.CurrentProject.PrintInfoForReport("IMReportMeetingEntries");
+            this.CurrentPrintInfo = MainForm.CurrentProject.PrintInfoForReport("IMReportMeetingEntries");
         }
 
         public Reports.BaseReport CurrentReport
@@ -770,6 +769,9 @@ namespace iMeetingX.Gui.Views
             this.ddbSort.Description = showingItem.Description;
             this.ddbSort.Tag = showingItem.Tag;
 
+            _printerSettings.PrintRange = PrintRange.AllPages;
+            _printerSettings.Duplex = Duplex.Simplex;
+            _printerSettings.Collate = true;
 
             _initialization = false; 
         }
@@ -1086,7 +1088,7 @@ namespace iMeetingX.Gui.Views
             if (tag == "AllPages")
                 _printerSettings.PrintRange = System.Drawing.Printing.PrintRange.AllPages;
             else if (tag == "CurPages")
-                _printerSettings.PrintRange = System.Drawing.Printing.PrintRange.CurrentPage;
+                _printerSettings.PrintRange = System.Drawing.Printing.PrintRange.AllPages; // the current page is picked when printing (Mono refuses CurrentPage here)
             else if (tag == "CustomPages")
                 _printerSettings.PrintRange = System.Drawing.Printing.PrintRange.SomePages;
         }
@@ -1112,7 +1114,7 @@ namespace iMeetingX.Gui.Views
 
             string tag = (string)this.ddbDuplex.Tag;
 
-            bool isLandscape = (_currentPrintInfo.PaperOrientation == IMPaperOrientation.Landscape);
+            bool isLandscape = (_currentPrintInfo != null && _currentPrintInfo.PaperOrientation == IMPaperOrientation.Landscape);
             if (tag == "Simplex")
                 _printerSettings.Duplex = System.Drawing.Printing.Duplex.Simplex;
             else if (tag == "DuplexLong")
@@ -1130,7 +1132,7 @@ namespace iMeetingX.Gui.Views
             if (_initialization == true)
                 return;
 
-            if (_currentPrintInfo == null)
+            if (_printerSettings == null)
                 return;
 
             if (e.Item.Checked == false)
@@ -1528,7 +1530,7 @@ namespace iMeetingX.Gui.Views
                                     {
                                         start = Utils.StringToInt32(range[0], -1);
                                         end = Utils.StringToInt32(range[1], -1);
-                                        if ((start > 0) && (end > 0) && (start < end))
+                                        if ((start > 0) && (end > 0) && (start <= end))
                                         {
                                             for (; start <= end; start++)
                                             {
@@ -1555,10 +1557,10 @@ namespace iMeetingX.Gui.Views
                                 }
                             }
 
-                            if ((sPageRange.Count > 0) && (printControl1.Visible == true))
+                            if (sPageRange.Count > 0)
                             {
                                 // Bereich wird geprüft - und wenn er gültig ist, dann werden unter Beachtung des in der Seite gesppeicherten Bereichs die Seiten im Document gelöscht.
-                                if (this._currentReport.Pages.Count > 0)
+                                if (printControl1.Visible && this._currentReport.Pages.Count > 0)
                                 {
                                     for (int i = this._currentReport.Pages.Count; (i > 0) && (sPageRange.Count > 0) ; i--)
                                     {
@@ -1615,7 +1617,7 @@ namespace iMeetingX.Gui.Views
                 windows.Copies = _printerSettings.Copies;
                 windows.Collate = _printerSettings.Collate;
                 windows.Duplex = _printerSettings.Duplex;
-                if (_printerSettings.PrintRange == PrintRange.CurrentPage)
+                if ((string)ddbPrintRange.Tag == "CurPages")
                 {
                     windows.PrintRange = PrintRange.SomePages;
                     settings.PageNumbers = new int[] { this.pdfViewer1.CurrentPageNumber };
@@ -1649,9 +1651,9 @@ namespace iMeetingX.Gui.Views
             settings.Copies = _printerSettings.Copies;
             settings.Collate = _printerSettings.Collate;
             settings.Duplex = _printerSettings.Duplex;
-            if (_printerSettings.PrintRange == PrintRange.CurrentPage)
+            if ((string)ddbPrintRange.Tag == "CurPages")
             {
-                settings.PrintRange = PrintRange.CurrentPage;
+                settings.PrintRange = PrintRange.SomePages;
                 settings.FromPage = printControl1.SelectedPageIndex + 1;
                 settings.ToPage = printControl1.SelectedPageIndex + 1;
             }

@@ -9,8 +9,10 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         bool readOnly;
         public RepositoryItem() { LookAndFeel = new UserLookAndFeel(this); }
         /// <summary>The standalone editor these settings belong to (null for a grid column's item).</summary>
@@ -25,12 +27,9 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = "";
         public UserLookAndFeel LookAndFeel { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public DefaultBoolean AllowMouseWheel { get; set; }
         public ExportMode ExportMode { get; set; }
 
         public event EventHandler EditValueChanged;
