@@ -11,22 +11,14 @@ namespace iMeetingX.Tests
 {
     public class DataModelTests
     {
-        private static readonly string _dir = Path.Combine(Path.GetTempPath(), "iMeetingXTests" + Guid.NewGuid().ToString("N"));
-
         static DataModelTests()
         {
-            // The attachment cache lives under the local application data folder: keep it in the temp dir.
-            Directory.CreateDirectory(_dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
-            if (IMApplicationContext.Current == null)
-            {
-                new IMApplicationContext();
-            }
+            TestApp.Init();
         }
 
         private static string temp(string name)
         {
-            return Path.Combine(_dir, Guid.NewGuid().ToString("N") + name);
+            return TestApp.Temp(name);
         }
 
         private static IMProject load(string path)
