@@ -188,9 +188,9 @@ namespace iMeetingX
             hlResendLicense.Caption = Utils.LocalizedString("ResendLicense", "IMLicenseInfoPanelStrings").Replace("...", "");
             hlServiceAndSupport.Caption = Utils.LocalizedString("ServiceAndSupport", "MainMenuStrings");
             hlLicenseAgreement.Caption = Utils.LocalizedString("LicenseAgreement", "IMAboutPanelStrings");
-            // The version shown is the entry assembly's four-part version number, appended after
+            // The version shown is the program assembly's four-part version number, appended after
             // the translated label and a space.
-            lblVersion.Text = Utils.LocalizedString("Version", "IMAboutPanelStrings") + " " + System.Reflection.Assembly.GetEntryAssembly().GetName().Version.ToString();
+            lblVersion.Text = Utils.LocalizedString("Version", "IMAboutPanelStrings") + " " + typeof(FormMain).Assembly.GetName().Version.ToString();
             lblInfo.Text = Utils.LocalizedString("InfoText", "IMAboutPanelStrings");
             hlblVersionCommand.Text = Utils.LocalizedString("CheckForUpdatesMenu", "Updater");
 

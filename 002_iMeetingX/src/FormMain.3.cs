@@ -403,24 +403,22 @@ namespace iMeetingX {
 		/// A project without a file name or without the .imxd extension goes through SaveAs, so a
 		/// project loaded from another format is never written back under its old name.
 		/// </summary>
-		public void Save() {
-			if (String.IsNullOrEmpty(this.CurrentProject.FileName) || System.IO.Path.GetExtension(this.CurrentProject.FileName).ToLower() != ".imxd") {
-				this.SaveAs();
-				return;
-			}
+		public bool Save(IMProject project) {
+			if (String.IsNullOrEmpty(project.FileName) || System.IO.Path.GetExtension(project.FileName).ToLower() != ".imxd")
+				return this.SaveAs(project);
 			bool forceSave = false;
 
 			// Test, ob Projekt zwischenzeitlich von einem anderen Programm geändert wurde
-			System.IO.FileInfo fileInfoFile = new System.IO.FileInfo(this.CurrentProject.FileName);
-			if (this.CurrentProject.LastWriteTime.HasValue) {
-				if (this.CurrentProject.LastWriteTime.HasValue) {
+			System.IO.FileInfo fileInfoFile = new System.IO.FileInfo(project.FileName);
+			if (project.LastWriteTime.HasValue) {
+				if (project.LastWriteTime.HasValue) {
 					// If the file on disk is newer than the time the project last recorded, it
 					// changed since: Yes overwrites it with forceSave, No offers Save As instead,
 					// Cancel stops.
-					if (this.CurrentProject.LastWriteTime.Value < fileInfoFile.LastWriteTime) {
+					if (project.LastWriteTime.Value < fileInfoFile.LastWriteTime) {
 						// The localized text uses "%@" placeholders and "\n" breaks, converted
 						// here for String.Format and Windows line endings.
-						string msg = String.Format(Utils.LocalizedString("IMExternalChangeWarning", Utils.ITStandardStringTable).Replace("%@", "{0}").Replace("\n", Environment.NewLine), this.CurrentProject.Name);
+						string msg = String.Format(Utils.LocalizedString("IMExternalChangeWarning", Utils.ITStandardStringTable).Replace("%@", "{0}").Replace("\n", Environment.NewLine), project.Name);
 						string title = "iMeetingX";
 						DevExpress.XtraEditors.XtraMessageBox.SmartTextWrap = true;
 						DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
@@ -429,10 +427,9 @@ namespace iMeetingX {
 								forceSave = true;
 								break;
 							case DialogResult.No:
-								this.SaveAs();
-								return;
+								return this.SaveAs(project);
 							case DialogResult.Cancel:
-								return;
+								return false;
 						}
 					}
 				}
@@ -445,26 +442,26 @@ namespace iMeetingX {
 			this.splashScreenManager1.SetWaitFormDescription(Utils.LocalizedString("Saving", Utils.ITStandardStringTable));
 			// forceSave is true only after the user confirmed overwriting a file that changed on
 			// disk.
-			if (this.CurrentProject.SaveToFile(this.CurrentProject.FileName, IMFileFormat.OLE, forceSave, out errorMsg)) {
+			if (project.SaveToFile(project.FileName, IMFileFormat.OLE, forceSave, out errorMsg)) {
 				this.splashScreenManager1.CloseWaitForm();
 				this.updateProjectTitle();
+				return true;
 			}
-			else {
-				this.splashScreenManager1.CloseWaitForm();
-				this.ShowError(errorMsg);
-			}
+			this.splashScreenManager1.CloseWaitForm();
+			this.ShowError(errorMsg);
+			return false;
 		}
 
 		/// <summary>
 		/// The suggested name keeps the current file's base name with .imxd, or uses the project
 		/// name for an unsaved project; MakeValidFilename is applied to either.
 		/// </summary>
-		public void SaveAs() {
+		public bool SaveAs(IMProject project) {
 			this.saveFileDialog1.Filter = Utils.LocalizedString("IMProject", "InfoPlist") + "|*.imxd";
-			if (!String.IsNullOrEmpty(this.CurrentProject.FileName))
-				this.saveFileDialog1.FileName = Utils.MakeValidFilename(System.IO.Path.GetFileNameWithoutExtension(this.CurrentProject.FileName) + ".imxd");
+			if (!String.IsNullOrEmpty(project.FileName))
+				this.saveFileDialog1.FileName = Utils.MakeValidFilename(System.IO.Path.GetFileNameWithoutExtension(project.FileName) + ".imxd");
 			else
-				this.saveFileDialog1.FileName = Utils.MakeValidFilename(this.CurrentProject.Name + ".imxd");
+				this.saveFileDialog1.FileName = Utils.MakeValidFilename(project.Name + ".imxd");
 			using (new DialogCenteringService(this)) { // to center on parent
 				if (DialogResult.OK == this.saveFileDialog1.ShowDialog(this)) {
 					string errorMsg = "";
@@ -474,17 +471,17 @@ namespace iMeetingX {
 					this.splashScreenManager1.SetWaitFormDescription(Utils.LocalizedString("Saving", Utils.ITStandardStringTable));
 					// Save As always passes true for the force flag, and FileName is set only
 					// after a successful write, so a failed save keeps the old path.
-					if (this.CurrentProject.SaveToFile(path, IMFileFormat.OLE, true, out errorMsg)) {
+					if (project.SaveToFile(path, IMFileFormat.OLE, true, out errorMsg)) {
 						this.splashScreenManager1.CloseWaitForm();
-						this.CurrentProject.FileName = path;
+						project.FileName = path;
 						this.updateProjectTitle();
+						return true;
 					}
-					else {
-						this.splashScreenManager1.CloseWaitForm();
-						this.ShowError(errorMsg);
-					}
+					this.splashScreenManager1.CloseWaitForm();
+					this.ShowError(errorMsg);
 				}
 			}
+			return false;
 		}
 
 		/// <summary>
@@ -503,8 +500,8 @@ namespace iMeetingX {
 				DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 				if (result == DialogResult.Cancel)
 					return false;
-				if (result == DialogResult.Yes)
-					this.Save();
+				if (result == DialogResult.Yes && !this.Save(project))
+					return false;
 			}
 			return true;
 		}
@@ -524,8 +521,8 @@ namespace iMeetingX {
 					DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 					if (result == DialogResult.Cancel)
 						return false;
-					if (result == DialogResult.Yes)
-						this.Save();
+					if (result == DialogResult.Yes && !this.Save(project))
+						return false;
 				}
 			}
 			return true;
@@ -681,7 +678,7 @@ namespace iMeetingX {
 		}
 
 		private void bbiSave_ItemClick(object sender, ItemClickEventArgs e) {
-			this.Save();
+			this.Save(this.CurrentProject);
 		}
 
 		/// <summary>
@@ -764,9 +761,9 @@ namespace iMeetingX {
 		private void tcFiles_CloseButtonClick(object sender, EventArgs e) {
 			if (this.tcFiles.TabPages.Count > 1 && this.canCloseCurrentTab()) {
 				int tabIndex = this.tcFiles.SelectedTabPageIndex;
-				this.tcFiles.TabPages.RemoveAt(tabIndex);
 				_projects[tabIndex].DoCleanup();
 				_projects.RemoveAt(tabIndex);
+				this.tcFiles.TabPages.RemoveAt(tabIndex);
 				// The tab header shows only while more than one tab is open.
 				this.tcFiles.ShowTabHeader = this.tcFiles.TabPages.Count > 1 ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
 				if (_projects.Count > 0) {
@@ -882,8 +879,8 @@ namespace iMeetingX {
 			this.OpenProjectInNewWindow(this.CurrentProject);
 
 			int tabIndex = this.tcFiles.SelectedTabPageIndex;
-			this.tcFiles.TabPages.RemoveAt(tabIndex);
 			_projects.RemoveAt(tabIndex);
+			this.tcFiles.TabPages.RemoveAt(tabIndex);
 			this.tcFiles.ShowTabHeader = this.tcFiles.TabPages.Count > 1 ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
 			if (_projects.Count > 0) {
 				this.updateProjectTitle();

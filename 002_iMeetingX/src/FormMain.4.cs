@@ -349,11 +349,11 @@ namespace iMeetingX
                 }
                 else if (_commandToExecute == "save")
                 {
-                    Save();
+                    Save(CurrentProject);
                 }
                 else if (_commandToExecute == "saveas")
                 {
-                    SaveAs();
+                    SaveAs(CurrentProject);
                 }
                 _commandToExecute = null;
             }
@@ -975,7 +975,7 @@ namespace iMeetingX
         /// <summary>
         /// Turns a sort key into its position in cbEntriesAppearanceSortField, and sortKey below
         /// does the reverse. The two methods must list the same eight keys in the same order,
-        /// spelled the same, including "reponsibleName". Unknown keys give index 0.
+        /// spelled the same, including "responsibleName". Unknown keys give index 0.
         /// </summary>
         int sortFieldIndex(string fieldName)
         {
@@ -991,7 +991,7 @@ namespace iMeetingX
             {
                 return 2;
             }
-            if (fieldName == "reponsibleName")
+            if (fieldName == "responsibleName")
             {
                 return 3;
             }
@@ -1033,7 +1033,7 @@ namespace iMeetingX
             }
             if (index == 3)
             {
-                return "reponsibleName";
+                return "responsibleName";
             }
             if (index == 4)
             {

@@ -310,6 +310,7 @@ namespace iMeetingX.DataModel
         public void UpdateReportValues()
         {
             _report.PaperKind = _paperKind;
+            _report.Landscape = _paperOrientation == IMPaperOrientation.Landscape;
             if (_paperKind == PaperKind.Custom)
             {
                 _report.PageWidth = Points(_paperSize.Width);
@@ -716,7 +717,7 @@ namespace iMeetingX.DataModel
             {
                 pageMargins = IMPageMargins.Narrow;
             }
-            else if (margins.Top == wide && margins.Bottom == wide && margins.Left == narrow && margins.Right == narrow)
+            else if (margins.Top == normal && margins.Bottom == normal && margins.Left == narrow && margins.Right == narrow)
             {
                 pageMargins = IMPageMargins.Moderate;
             }
@@ -2259,27 +2260,27 @@ namespace iMeetingX.DataModel
             sb.AppendFormat("{0}<FooterColumns>{1}</FooterColumns>\r\n", nextlevel, (int)_footerType);
             if (!string.IsNullOrEmpty(_headerLeftText))
             {
-                sb.AppendFormat("{0}<HeaderLeftText>{1}</HeaderLeftText>\r\n", nextlevel, _headerLeftText);
+                sb.AppendFormat("{0}<HeaderLeftText>{1}</HeaderLeftText>\r\n", nextlevel, Utils.EncodeStringForXML(_headerLeftText));
             }
             if (!string.IsNullOrEmpty(_headerMiddleText))
             {
-                sb.AppendFormat("{0}<HeaderMiddleText>{1}</HeaderMiddleText>\r\n", nextlevel, _headerMiddleText);
+                sb.AppendFormat("{0}<HeaderMiddleText>{1}</HeaderMiddleText>\r\n", nextlevel, Utils.EncodeStringForXML(_headerMiddleText));
             }
             if (!string.IsNullOrEmpty(_headerRightText))
             {
-                sb.AppendFormat("{0}<HeaderRightText>{1}</HeaderRightText>\r\n", nextlevel, _headerRightText);
+                sb.AppendFormat("{0}<HeaderRightText>{1}</HeaderRightText>\r\n", nextlevel, Utils.EncodeStringForXML(_headerRightText));
             }
             if (!string.IsNullOrEmpty(_footerLeftText))
             {
-                sb.AppendFormat("{0}<FooterLeftText>{1}</FooterLeftText>\r\n", nextlevel, _footerLeftText);
+                sb.AppendFormat("{0}<FooterLeftText>{1}</FooterLeftText>\r\n", nextlevel, Utils.EncodeStringForXML(_footerLeftText));
             }
             if (!string.IsNullOrEmpty(_footerMiddleText))
             {
-                sb.AppendFormat("{0}<FooterMiddleText>{1}</FooterMiddleText>\r\n", nextlevel, _footerMiddleText);
+                sb.AppendFormat("{0}<FooterMiddleText>{1}</FooterMiddleText>\r\n", nextlevel, Utils.EncodeStringForXML(_footerMiddleText));
             }
             if (!string.IsNullOrEmpty(_footerRightText))
             {
-                sb.AppendFormat("{0}<FooterRightText>{1}</FooterRightText>\r\n", nextlevel, _footerRightText);
+                sb.AppendFormat("{0}<FooterRightText>{1}</FooterRightText>\r\n", nextlevel, Utils.EncodeStringForXML(_footerRightText));
             }
             sb.AppendFormat("{0}<UseCustomPageNumbers>{1}</UseCustomPageNumbers>\r\n", nextlevel, _customPageNumbers ? 1 : 0);
             sb.AppendFormat("{0}<CustomPageNumberStart>{1}</CustomPageNumberStart>\r\n", nextlevel, _customPageNumberStart);

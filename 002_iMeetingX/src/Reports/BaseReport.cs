@@ -188,7 +188,7 @@ namespace iMeetingX.Reports
             Entries.DataSource = _entriesData;
 
             if (_entriesGroupingMode == IMEntriesGroupingMode.EntryType)
-                this.EntriesGroupHeader.GroupFields.Add(new GroupField("EntryType", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending));
+                this.EntriesGroupHeader.GroupFields.Add(new GroupField("TypeInt", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending));
             else
                 this.EntriesGroupHeader.GroupFields.Add(new GroupField("AgendaItemId", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending));
 
@@ -255,6 +255,7 @@ namespace iMeetingX.Reports
             }
             else if (fieldName.Equals("ITPrintFilename", StringComparison.OrdinalIgnoreCase))
             {
+                fieldValue = _project != null ? System.IO.Path.GetFileName(_project.FileName ?? "") : "";
                 found = true;
             }
             else if (fieldName.Equals("ITPrintAuthor", StringComparison.OrdinalIgnoreCase))
@@ -264,6 +265,7 @@ namespace iMeetingX.Reports
             }
             else if (fieldName.Equals("ITPrintCreated", StringComparison.OrdinalIgnoreCase))
             {
+                fieldValue = _project != null ? _project.Created.ToShortDateString() : "";
                 found = true;
             }
 

@@ -254,7 +254,7 @@ namespace DevExpress.XtraGrid
         /// <summary>Raises FocusedRowChanged, FocusedViewChanged and SelectionChanged for what changed since the last call.</summary>
         void Sync()
         {
-            if (rebuilding || selectionLock > 0 || Main == null) return;
+            if (rebuilding || selectionLock > 0 || Main == null || Disposing) return;
             int i = CurrentCellAddress.Y;
             ColumnView view = i >= 0 && i < shown.Count ? shown[i].Data.View : mainView as ColumnView;
             int h = FocusedHandle(view);

@@ -111,7 +111,9 @@ namespace DevExpress.XtraTab
             }
         }
         XtraTabPage pending;
-        public int SelectedTabPageIndex { get => selected == null ? -1 : TabPages.IndexOf(selected); set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; }
+        int removedIndex;
+        // While a removed page is still the selection (its removal moves the selection on), the index is where it stood.
+        public int SelectedTabPageIndex { get => selected == null ? -1 : TabPages.Contains(selected) ? TabPages.IndexOf(selected) : Math.Min(removedIndex, TabPages.Count - 1); set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; }
 
         internal void OnPageAdded(XtraTabPage page)
         {
@@ -123,11 +125,11 @@ namespace DevExpress.XtraTab
         internal void OnPageRemoved(XtraTabPage page, int index)
         {
             Controls.Remove(page);
+            removedIndex = index;
             if (page == selected)
             {
-                selected = null;
                 if (TabPages.Count > 0) SelectedTabPage = TabPages[Math.Min(index, TabPages.Count - 1)];
-                else SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page, null));
+                else { selected = null; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page, null)); }
             }
             Invalidate();
         }

@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using iMeetingX.DataModel;
+using iMeetingX.Gui;
+using Xunit;
+
+namespace iMeetingX.Tests
+{
+    /// <summary>The Perform view as the main window joins it: a meeting from the Plan view's Add, then the Perform button.</summary>
+    public class PerformViewTests
+    {
+        static PerformViewTests()
+        {
+            TestApp.Init();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Click(object owner, string item)
+        {
+            Field<BarItem>(owner, item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Selects a grid's first row as a click does.</summary>
+        static void SelectFirst(GridView grid)
+        {
+            grid.ClearSelection();
+            grid.FocusedRowHandle = grid.GetRowHandle(0);
+            grid.SelectRow(grid.FocusedRowHandle);
+            Application.DoEvents();
+        }
+
+        /// <summary>Once a form other than the main window opens (a modal dialog), hands it to the answer.</summary>
+        static void Answer(Action<Form> answer)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null) return;
+                Application.Idle -= idle;
+                answer(dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>A main window showing the Perform view with a meeting the Plan view added selected, and an action item added to it.</summary>
+        static UCPerform Start(out FormMain form, out IMMeeting meeting, out IMMeetingEntry entry)
+        {
+            form = TestApp.NewMainForm();
+            Click(form, "bciPlan");
+            Click(form, "bbiPlanAddItem");
+            meeting = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Active);
+            Click(form, "bciPerform");
+            UCPerform view = Assert.IsType<UCPerform>(form.CurrentView);
+            SelectFirst(Field<GridView>(view, "gridViewMeetings"));
+            Assert.Same(meeting, view.CurrentMeeting);
+            Click(form, "bbiPerformAddActionItem");
+            entry = form.CurrentProject.Entries.Values.Single();
+            return view;
+        }
+
+        [Fact]
+        public void AddedEntryShowsInItsMeetingsList()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                Assert.Equal(IMMeetingEntryType.Issue, entry.Type);
+                Assert.True(entry.HasMeeting(meeting));
+                GridView entries = Field<GridView>(view, "gridViewEntries");
+                Assert.Equal(1, entries.RowCount);
+                Assert.Same(entry, ((DC.IMMeetingEntryDetail)entries.GetRow(entries.GetRowHandle(0))).Entry);
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        static int Rows(UCPerform view)
+        {
+            return Field<GridView>(view, "gridViewEntries").DataRowCount;
+        }
+
+        [Fact]
+        public void DoneEntryLeavesOpenSmartListAndJoinsCustomFilterOnDone()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                SelectFirst(Field<GridView>(view, "gridViewFilters"));
+                Assert.Equal("SmartListAllOpenActivities", view.CurrentFilter.FilterName);
+                Assert.Equal(1, Rows(view));
+                Field<ImageComboBoxEdit>(view, "cbxEntryState").EditValue = (int)IMMeetingEntryState.Done;
+                Assert.Equal(IMMeetingEntryState.Done, entry.State);
+                Assert.Equal(0, Rows(view));
+                Click(form, "bbiPerformAddFilter");
+                IMMeetingEntryFilter custom = Assert.Single(form.CurrentProject.CustomFilters);
+                Assert.Same(custom, view.CurrentFilter);
+                Field<FilterControl>(view, "_filterControl").FilterString = "[StateInt] = 3";
+                Field<SimpleButton>(view, "btnFilterEditorDone").PerformClick();
+                Assert.Equal("[StateInt] = 3", custom.FilterString);
+                Assert.Equal(1, Rows(view));
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeLogRecordsTitleChange()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                string old = entry.Title;
+                MemoEdit title = Field<MemoEdit>(view, "edtEntryTitle");
+                title.EditValue = "Budget review";
+                title.DoValidate();
+                Assert.Equal("Budget review", entry.Title);
+                IMMeetingEntryChangeLogEntry change = entry.ChangeLog.Last();
+                Assert.Equal(old, change.LocalizedOldValue);
+                Assert.Equal("Budget review", change.LocalizedNewValue);
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void EntriesExportToCsvWithTitle()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            string path = TestApp.Temp("entries.csv");
+            try
+            {
+                Answer(dialog =>
+                {
+                    // The file dialog's editable combo box holds the file name.
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+                Click(view, "bbiEntriesExport");
+                Assert.Contains(entry.Title, File.ReadAllText(path));
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MinutesPdfHoldsEntryTitle()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            Start(out form, out meeting, out entry);
+            // Sent without preview and without a mail server: the minutes are made and no mail goes out.
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("iMeetingX.Properties.Settings").GetProperty("Default").GetValue(null);
+            object smtp = settings["UseSmtpServer"], preview = settings["AlwaysPreviewDocuments"];
+            settings["UseSmtpServer"] = settings["AlwaysPreviewDocuments"] = false;
+            try
+            {
+                Click(form, "bbiSendMeetingMinutes");
+                Assert.NotNull(meeting.LastMeetingMinute);
+                Assert.Contains(entry.Title, System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(meeting.LastMeetingMinute.FilePath)));
+            }
+            finally
+            {
+                settings["UseSmtpServer"] = smtp;
+                settings["AlwaysPreviewDocuments"] = preview;
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+    }
+}
