@@ -730,7 +730,7 @@ namespace iMeetingX
         /// </summary>
         private void bbiLoadLicense_ItemClick(object sender, ItemClickEventArgs e)
         {
-            openFileDialog1.DefaultExt = ".imeetingx_license";
+            openFileDialog1.DefaultExt = ".imeetingxlicense";
             openFileDialog1.Filter = Utils.LocalizedString("IMLicense", "InfoPlist") + "|*.imeetingxlicense";
             openFileDialog1.Multiselect = false;
             openFileDialog1.FileName = null;
@@ -765,8 +765,8 @@ namespace iMeetingX
                 return;
             }
 
-            saveFileDialog1.Filter = Utils.LocalizedString("IMLicense", "InfoPlist") + "|*.imeetingx_license";
-            saveFileDialog1.FileName = Utils.MakeValidFilename(IMApplicationContext.License.RegisteredName) + ".imeetingx_license";
+            saveFileDialog1.Filter = Utils.LocalizedString("IMLicense", "InfoPlist") + "|*.imeetingxlicense";
+            saveFileDialog1.FileName = Utils.MakeValidFilename(IMApplicationContext.License.RegisteredName) + ".imeetingxlicense";
 
             var parentForm = recentControlItemControlContainer2.FindForm();
             if (parentForm == null)

@@ -153,7 +153,7 @@ namespace iMeetingX
         public IMApplicationContext()
         {
             m_current = this;
-            m_license_path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "iMeetingX", "license.imeetingx_license");
+            m_license_path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "iMeetingX", "license.imeetingxlicense");
         }
         public static IMApplicationContext Current
         {

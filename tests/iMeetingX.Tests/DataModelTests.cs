@@ -186,7 +186,7 @@ namespace iMeetingX.Tests
             {
                 signature = Convert.ToBase64String(rsa.SignData(Encoding.UTF8.GetBytes(data), "SHA256"));
             }
-            string path = temp(".imeetingx_license");
+            string path = temp(".imeetingxlicense");
             File.WriteAllText(path, data.Replace("</iMeetingXLicense>", "<Signature>" + signature + "</Signature></iMeetingXLicense>"));
 
             IMLicense license = new IMLicense();

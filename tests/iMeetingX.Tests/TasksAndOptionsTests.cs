@@ -236,7 +236,7 @@ namespace iMeetingX.Tests
         [Fact]
         public void AlteredLicenceLeavesProgramUnlicensed()
         {
-            string path = TestApp.Temp("altered.imeetingx_license");
+            string path = TestApp.Temp("altered.imeetingxlicense");
             File.WriteAllText(path, "<iMeetingXLicense><LicenseId>42</LicenseId><LicenseType>2</LicenseType><ConcurrentUsers>5</ConcurrentUsers>"
                 + "<Regname>Altered Name</Regname><Signature>" + Convert.ToBase64String(new byte[256]) + "</Signature></iMeetingXLicense>");
             FormMain form = TestApp.NewMainForm();

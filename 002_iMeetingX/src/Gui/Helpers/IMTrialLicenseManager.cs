@@ -43,9 +43,9 @@ namespace iMeetingX.Gui.Helpers
             }
 
             _filename = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-                "iMeetingX"), "Trial" + _appId + ".imeetingx_license");
+                "iMeetingX"), "Trial" + _appId + ".imeetingxlicense");
             _newFilename = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-                "iMeetingX"), "NewTrial" + _appId + ".imeetingx_license");
+                "iMeetingX"), "NewTrial" + _appId + ".imeetingxlicense");
         }
 
         public void RequestTrialLicense()
