@@ -15,6 +15,7 @@ using iMeetingX.Gui.Controls;
 using iMeetingX.Gui.Helpers;
 using iMeetingX.Gui.Views;
 using Xunit;
+using static iMeetingX.Tests.TestApp;
 
 namespace iMeetingX.Tests
 {
@@ -23,8 +24,6 @@ namespace iMeetingX.Tests
     {
         static ArchivePrintTests() => TestApp.Init();
 
-        private static T F<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         private static void Run(Action<FormMain> job)
         {
@@ -41,22 +40,6 @@ namespace iMeetingX.Tests
             return done();
         }
 
-        /// <summary>Answers the next open dialog matching <paramref name="match"/> from a timer; after 5 s any other is cancelled.</summary>
-        private static void When(Func<Form, bool> match, Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            int ticks = 0;
-            timer.Tick += (s, e) =>
-            {
-                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMain)).ToArray();
-                Form form = open.FirstOrDefault(match);
-                if (form == null && ++ticks < 100) return;
-                timer.Dispose();
-                if (form != null) answer(form);
-                else foreach (Form f in open) f.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
-        }
 
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 

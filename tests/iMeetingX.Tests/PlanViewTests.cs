@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using iMeetingX.DataModel;
 using iMeetingX.Gui;
 using Xunit;
+using static iMeetingX.Tests.TestApp;
 
 namespace iMeetingX.Tests
 {
@@ -18,9 +19,6 @@ namespace iMeetingX.Tests
     {
         static PlanViewTests() => TestApp.Init();
 
-        /// <summary>A control or bar item of a window or view, by its designer field.</summary>
-        private static T F<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>Shows a main window, switches to the Plan view with its button and runs the job; closes the window after.</summary>
         private static void Run(Action<FormMain, UCPlan> job)
@@ -39,23 +37,6 @@ namespace iMeetingX.Tests
             }
         }
 
-        /// <summary>Answers the next modal dialog matching <paramref name="match"/> from a timer, as the user would; after 5 s any other
-        /// dialog is cancelled so that a wrong dialog fails the test instead of blocking it.</summary>
-        private static void When(Func<Form, bool> match, Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            int ticks = 0;
-            timer.Tick += (s, e) =>
-            {
-                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMain)).ToArray();
-                Form form = open.FirstOrDefault(match);
-                if (form == null && ++ticks < 100) return;
-                timer.Dispose();
-                if (form != null) answer(form);
-                else foreach (Form f in open) f.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
-        }
 
         private static void WhenDialog<T>(Action<T> answer) where T : Form =>
             When(f => f is T, f => { answer((T)f); ((IButtonControl)f.AcceptButton).PerformClick(); });

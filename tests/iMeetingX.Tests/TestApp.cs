@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,6 +43,28 @@ namespace iMeetingX.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>A control or bar item of a window or view, by its designer field.</summary>
+        public static T F<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>Answers the next modal dialog matching <paramref name="match"/> from a timer, as the user would; after 5 s any other
+        /// dialog is cancelled so that a wrong dialog fails the test instead of blocking it.</summary>
+        public static void When(Func<Form, bool> match, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            int ticks = 0;
+            timer.Tick += (s, e) =>
+            {
+                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMain)).ToArray();
+                Form form = open.FirstOrDefault(match);
+                if (form == null && ++ticks < 100) return;
+                timer.Dispose();
+                if (form != null) answer(form);
+                else foreach (Form f in open) f.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
         }
     }
 }

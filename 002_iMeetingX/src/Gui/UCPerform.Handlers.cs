@@ -788,20 +788,29 @@ namespace iMeetingX.Gui
             }
         }
 
-        void DeleteEntries(List<IMMeetingEntry> entries)
+        /// <summary>Makes the changes one undo step named by the string key.</summary>
+        void UndoGroup(string undoKey, Action change)
         {
-            if (_project == null || entries.Count == 0 || !Confirm(entries.Count == 1 ? "EntryDeleteWarningTitleSingular" : "EntryDeleteWarningTitlePlural", "EntryDeleteWarningMessage")) return;
             _project.UndoManager.BeginUndoGrouping();
             try
             {
-                foreach (IMMeetingEntry entry in entries)
-                    _project.RemoveEntry(entry);
+                change();
             }
             finally
             {
                 _project.UndoManager.EndUndoGrouping();
             }
-            _project.UndoManager.SetActionName(Translator.Translate("UndoEntryDeletion"));
+            _project.UndoManager.SetActionName(Translator.Translate(undoKey));
+        }
+
+        void DeleteEntries(List<IMMeetingEntry> entries)
+        {
+            if (_project == null || entries.Count == 0 || !Confirm(entries.Count == 1 ? "EntryDeleteWarningTitleSingular" : "EntryDeleteWarningTitlePlural", "EntryDeleteWarningMessage")) return;
+            UndoGroup("UndoEntryDeletion", () =>
+            {
+                foreach (IMMeetingEntry entry in entries)
+                    _project.RemoveEntry(entry);
+            });
         }
 
         /// <summary>Sets one value on the selected entries as one undo step.</summary>
@@ -858,17 +867,11 @@ namespace iMeetingX.Gui
             if (_project == null || entries == null || meeting == null) return;
             List<IMMeetingEntry> list = entries.Where(en => !en.HasMeeting(meeting)).ToList();
             if (list.Count == 0) return;
-            _project.UndoManager.BeginUndoGrouping();
-            try
+            UndoGroup("UndoEntryMeetingLink", () =>
             {
                 foreach (IMMeetingEntry entry in list)
                     _project.EntryAddMeetingLink(entry, new IMEntryMeetingLink(meeting));
-            }
-            finally
-            {
-                _project.UndoManager.EndUndoGrouping();
-            }
-            _project.UndoManager.SetActionName(Translator.Translate("UndoEntryMeetingLink"));
+            });
         }
 
         bool Confirm(string titleKey, string messageKey)
@@ -1024,17 +1027,11 @@ namespace iMeetingX.Gui
             if (_project == null || meetings.Count == 0) return;
             bool one = meetings.Count == 1;
             if (!Confirm(one ? "IMMeetingArchiveWarningTitleSingular" : "IMMeetingArchiveWarningTitlePlural", one ? "IMMeetingArchiveWarningMessageSingular" : "IMMeetingArchiveWarningMessagePlural")) return;
-            _project.UndoManager.BeginUndoGrouping();
-            try
+            UndoGroup("UndoMeetingMakeArchive", () =>
             {
                 foreach (IMMeeting meeting in meetings)
                     _project.ArchiveMeeting(meeting);
-            }
-            finally
-            {
-                _project.UndoManager.EndUndoGrouping();
-            }
-            _project.UndoManager.SetActionName(Translator.Translate("UndoMeetingMakeArchive"));
+            });
         }
 
         void MakeMinutes(IMMeeting meeting)
@@ -1107,17 +1104,11 @@ namespace iMeetingX.Gui
         {
             List<IMMeeting> meetings = SelectedMeetings();
             if (_project == null || meetings.Count == 0 || !Confirm(meetings.Count == 1 ? "MeetingDeleteWarningTitleSingular" : "MeetingDeleteWarningTitlePlural", "MeetingDeleteWarningMessage")) return;
-            _project.UndoManager.BeginUndoGrouping();
-            try
+            UndoGroup("UndoMeetingDeletion", () =>
             {
                 foreach (IMMeeting meeting in meetings)
                     _project.RemoveMeeting(meeting);
-            }
-            finally
-            {
-                _project.UndoManager.EndUndoGrouping();
-            }
-            _project.UndoManager.SetActionName(Translator.Translate("UndoMeetingDeletion"));
+            });
         }
 
         void bbiMeetingSendMeetingMinutes_ItemClick(object sender, ItemClickEventArgs e) => SendMeetingMinutes(_currentMeeting, null);
@@ -1877,17 +1868,11 @@ namespace iMeetingX.Gui
         {
             List<IMAttachmentItem> items = gridViewEntryAttachments.GetSelectedRows().Select(h => gridViewEntryAttachments.GetRow(h) as IMAttachmentItem).Where(a => a != null).ToList();
             if (_currentEntry == null || items.Count == 0) return;
-            _project.UndoManager.BeginUndoGrouping();
-            try
+            UndoGroup("UndoEntryAttachmentDeletion", () =>
             {
                 foreach (IMAttachmentItem item in items)
                     _project.EntryRemoveAttachment(_currentEntry, item);
-            }
-            finally
-            {
-                _project.UndoManager.EndUndoGrouping();
-            }
-            _project.UndoManager.SetActionName(Translator.Translate("UndoEntryAttachmentDeletion"));
+            });
             UpdateEntryAttachmentView();
         }
 
