@@ -11,6 +11,7 @@ using iMeetingX.DataModel;
 using iMeetingX.Gui;
 using iMeetingX.Gui.Forms;
 using Xunit;
+using static iMeetingX.Tests.TestApp;
 
 namespace iMeetingX.Tests
 {
@@ -22,14 +23,9 @@ namespace iMeetingX.Tests
             TestApp.Init();
         }
 
-        private static T field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         private static void click(FormMain form, string item)
         {
-            field<BarItem>(form, item).PerformClick();
+            F<BarItem>(form, item).PerformClick();
             Application.DoEvents();
         }
 
@@ -84,7 +80,7 @@ namespace iMeetingX.Tests
         private static IMParticipant addParticipant(FormMain form, UCInitiate view, string first, string last)
         {
             click(form, "bbiInitAddParticipant");
-            GridView grid = field<GridView>(view, "gvParticipants");
+            GridView grid = F<GridView>(view, "gvParticipants");
             type(grid, "FirstName", first);
             type(grid, "LastName", last);
             return form.CurrentProject.Participants.Values.Single(p => p.FirstName == first);
@@ -97,7 +93,7 @@ namespace iMeetingX.Tests
             {
                 int before = project.Participants.Count;
                 IMParticipant ann = addParticipant(form, view, "Ann", "Lee");
-                GridView grid = field<GridView>(view, "gvParticipants");
+                GridView grid = F<GridView>(view, "gvParticipants");
                 type(grid, "Email", "ann@example.org");
                 Assert.Equal(before + 1, project.Participants.Count);
                 Assert.Equal("Lee", ann.LastName);
@@ -122,11 +118,11 @@ namespace iMeetingX.Tests
                 IMParticipant ann = addParticipant(form, view, "Ann", "Lee");
                 IMParticipant bob = addParticipant(form, view, "Bob", "Ray");
                 click(form, "bbiInitAddGroup");
-                type(field<GridView>(view, "gvGroups"), "Title", "Board");
+                type(F<GridView>(view, "gvGroups"), "Title", "Board");
                 IMDistributionGroup group = project.DistributionGroups.Values.Single();
                 Assert.Equal("Board", group.Name);
 
-                GridView participants = field<GridView>(view, "gvParticipants");
+                GridView participants = F<GridView>(view, "gvParticipants");
                 GridColumn member = participants.Columns["Member"];
                 for (int handle = 0; handle < participants.DataRowCount; handle++)
                     participants.SetRowCellValue(handle, member, true);
@@ -153,7 +149,7 @@ namespace iMeetingX.Tests
             {
                 int before = project.MeetingTypes.Count;
                 click(form, "bbiInitAddMeetingType");
-                type(field<GridView>(view, "gvMeetingTypes"), "Name", "Review");
+                type(F<GridView>(view, "gvMeetingTypes"), "Name", "Review");
                 Assert.Equal(before + 1, project.MeetingTypes.Count);
                 IMMeetingType type1 = project.MeetingTypes.Single(t => t.Name == "Review");
 
@@ -173,7 +169,7 @@ namespace iMeetingX.Tests
             withView((form, view, project) =>
             {
                 string old = project.Name;
-                TextEdit name = field<TextEdit>(view, "edtProjectName");
+                TextEdit name = F<TextEdit>(view, "edtProjectName");
                 name.Text = "Board meetings";
                 name.DoValidate();
                 Assert.Equal("Board meetings", project.Name);
@@ -192,19 +188,19 @@ namespace iMeetingX.Tests
             {
                 IMParticipant ann = addParticipant(form, view, "Ann", "Lee");
                 click(form, "bbiInitAddGroup");
-                GridView participants = field<GridView>(view, "gvParticipants");
+                GridView participants = F<GridView>(view, "gvParticipants");
                 participants.SetRowCellValue(0, participants.Columns["Member"], true);
                 IMDistributionGroup group = project.DistributionGroups.Values.Single();
 
                 participants.GridControl.Focus();
-                answer<IMDeleteOrRemoveFromGroupAlert>(a => field<SimpleButton>(a, "btnRemoveFromGroup").PerformClick());
+                answer<IMDeleteOrRemoveFromGroupAlert>(a => F<SimpleButton>(a, "btnRemoveFromGroup").PerformClick());
                 view.Delete();
                 Assert.Contains(ann, project.Participants.Values);
                 Assert.Empty(group.Participants);
 
                 undo(form);
                 participants.GridControl.Focus();
-                answer<IMDeleteOrRemoveFromGroupAlert>(a => field<SimpleButton>(a, "btnDelete").PerformClick());
+                answer<IMDeleteOrRemoveFromGroupAlert>(a => F<SimpleButton>(a, "btnDelete").PerformClick());
                 view.Delete();
                 Assert.DoesNotContain(ann, project.Participants.Values);
                 Assert.Empty(group.Participants);
@@ -232,7 +228,7 @@ namespace iMeetingX.Tests
                     string[] offered = null;
                     answer<PeoplePicker>(p =>
                     {
-                        ListBoxControl list = field<ListBoxControl>(p, "_list");
+                        ListBoxControl list = F<ListBoxControl>(p, "_list");
                         offered = list.Items.Cast<string>().ToArray();
                         for (int i = 0; i < list.Items.Count; i++)
                             list.SetSelected(i, true);

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using iMeetingX.DataModel;
 using iMeetingX.Gui;
 using Xunit;
+using static iMeetingX.Tests.TestApp;
 
 namespace iMeetingX.Tests
 {
@@ -21,14 +22,9 @@ namespace iMeetingX.Tests
             TestApp.Init();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static void Click(object owner, string item)
         {
-            Field<BarItem>(owner, item).PerformClick();
+            F<BarItem>(owner, item).PerformClick();
             Application.DoEvents();
         }
 
@@ -64,7 +60,7 @@ namespace iMeetingX.Tests
             meeting = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Active);
             Click(form, "bciPerform");
             UCPerform view = Assert.IsType<UCPerform>(form.CurrentView);
-            SelectFirst(Field<GridView>(view, "gridViewMeetings"));
+            SelectFirst(F<GridView>(view, "gridViewMeetings"));
             Assert.Same(meeting, view.CurrentMeeting);
             Click(form, "bbiPerformAddActionItem");
             entry = form.CurrentProject.Entries.Values.Single();
@@ -82,7 +78,7 @@ namespace iMeetingX.Tests
             {
                 Assert.Equal(IMMeetingEntryType.Issue, entry.Type);
                 Assert.True(entry.HasMeeting(meeting));
-                GridView entries = Field<GridView>(view, "gridViewEntries");
+                GridView entries = F<GridView>(view, "gridViewEntries");
                 Assert.Equal(1, entries.RowCount);
                 Assert.Same(entry, ((DC.IMMeetingEntryDetail)entries.GetRow(entries.GetRowHandle(0))).Entry);
             }
@@ -95,7 +91,7 @@ namespace iMeetingX.Tests
 
         static int Rows(UCPerform view)
         {
-            return Field<GridView>(view, "gridViewEntries").DataRowCount;
+            return F<GridView>(view, "gridViewEntries").DataRowCount;
         }
 
         [Fact]
@@ -107,17 +103,17 @@ namespace iMeetingX.Tests
             UCPerform view = Start(out form, out meeting, out entry);
             try
             {
-                SelectFirst(Field<GridView>(view, "gridViewFilters"));
+                SelectFirst(F<GridView>(view, "gridViewFilters"));
                 Assert.Equal("SmartListAllOpenActivities", view.CurrentFilter.FilterName);
                 Assert.Equal(1, Rows(view));
-                Field<ImageComboBoxEdit>(view, "cbxEntryState").EditValue = (int)IMMeetingEntryState.Done;
+                F<ImageComboBoxEdit>(view, "cbxEntryState").EditValue = (int)IMMeetingEntryState.Done;
                 Assert.Equal(IMMeetingEntryState.Done, entry.State);
                 Assert.Equal(0, Rows(view));
                 Click(form, "bbiPerformAddFilter");
                 IMMeetingEntryFilter custom = Assert.Single(form.CurrentProject.CustomFilters);
                 Assert.Same(custom, view.CurrentFilter);
-                Field<FilterControl>(view, "_filterControl").FilterString = "[StateInt] = 3";
-                Field<SimpleButton>(view, "btnFilterEditorDone").PerformClick();
+                F<FilterControl>(view, "_filterControl").FilterString = "[StateInt] = 3";
+                F<SimpleButton>(view, "btnFilterEditorDone").PerformClick();
                 Assert.Equal("[StateInt] = 3", custom.FilterString);
                 Assert.Equal(1, Rows(view));
             }
@@ -138,7 +134,7 @@ namespace iMeetingX.Tests
             try
             {
                 string old = entry.Title;
-                MemoEdit title = Field<MemoEdit>(view, "edtEntryTitle");
+                MemoEdit title = F<MemoEdit>(view, "edtEntryTitle");
                 title.EditValue = "Budget review";
                 title.DoValidate();
                 Assert.Equal("Budget review", entry.Title);
