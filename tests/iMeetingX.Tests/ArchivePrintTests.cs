@@ -151,6 +151,33 @@ namespace iMeetingX.Tests
             });
         }
 
+        /// <summary>Answers the next file dialog with <paramref name="path"/>, typed into its file name box.</summary>
+        private static void AnswerFileDialog(string path) => When(f => f.AcceptButton != null && All(f).OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown), f =>
+        {
+            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)f.AcceptButton).PerformClick();
+        });
+
+        [Fact]
+        public void ReportSettingsSavedToFileLoadIntoAnotherDocument() => Run(form =>
+        {
+            string path = TestApp.Temp(".xml");
+            IMPrintInfo invitation = EditInvitation(form, "Saved header");
+            UCDocuments docs = F<UCDocuments>(form, "ucDocuments1");
+            AnswerFileDialog(path);
+            F<BarButtonItem>(docs, "bbiSettingsSave").PerformClick();
+            Assert.True(File.Exists(path));
+            Pick(docs, "ddbReports", i => (string)i.Tag == "IMReportMeetingEntries");
+            IMPrintInfo entries = docs.CurrentPrintInfo;
+            Assert.Equal(IMPaperOrientation.Portrait, entries.PaperOrientation);
+            AnswerFileDialog(path);
+            F<BarButtonItem>(docs, "bbiSettingsLoad").PerformClick();
+            Assert.Equal(IMPaperOrientation.Landscape, entries.PaperOrientation);
+            Assert.True(entries.Report.Landscape);
+            Assert.Equal(IMPageHeaderFooterTypes.OneColumn, entries.HeaderType);
+            Assert.Equal(invitation.HeaderLeftText, entries.HeaderLeftText);
+        });
+
         /// <summary>Adds a meeting in the Plan view and opens File - Print for it with the PDF printer chosen.</summary>
         private static void RunPrint(Action<FormMain, UCPrint, IMMeeting> job) => Run(form =>
         {

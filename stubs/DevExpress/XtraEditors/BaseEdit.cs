@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
     {
         public void BeginInit() { }
         public void EndInit() { }
-        object editValue; bool syncing;
+        object editValue; bool syncing, entered;
         readonly RepositoryItem properties;
 
         public BaseEdit()
@@ -107,7 +107,10 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e) { properties.RaiseKeyDown(this, e); base.OnKeyDown(e); }
         protected override void OnClick(EventArgs e) { properties.RaiseClick(this, e); base.OnClick(e); }
         protected override void OnDoubleClick(EventArgs e) { properties.RaiseDoubleClick(this, e); base.OnDoubleClick(e); }
-        protected override void OnEnter(EventArgs e) { properties.RaiseEnter(this, e); base.OnEnter(e); }
+        protected override void OnEnter(EventArgs e) { entered = true; properties.RaiseEnter(this, e); base.OnEnter(e); }
+        // Mono validates every selectable control of a form that closes; an editor validates only once entered, or by DoValidate.
+        protected override void OnValidating(CancelEventArgs e) { if (entered) base.OnValidating(e); }
+        protected override void OnValidated(EventArgs e) { if (entered) base.OnValidated(e); entered = ContainsFocus; }
         protected override void OnLeave(EventArgs e) { properties.RaiseLeave(this, e); base.OnLeave(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Inner != null && Inner.CanFocus) Inner.Focus(); }
 
@@ -130,6 +133,7 @@ namespace DevExpress.XtraEditors
         public virtual bool DoValidate()
         {
             var e = new CancelEventArgs();
+            entered = true;
             OnValidating(e);
             if (e.Cancel) return false;
             OnValidated(EventArgs.Empty);
