@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, rightDown;
+        bool rebuilding, rightDown, disposing;
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -281,8 +281,10 @@ namespace DevExpress.XtraGrid
             finally { rebuilding = false; }
             Sync();
         }
-        protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); Sync(); }
-        protected override void OnSelectionChanged(EventArgs e) { base.OnSelectionChanged(e); Sync(); }
+        protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); if (!disposing) Sync(); }
+        protected override void OnSelectionChanged(EventArgs e) { base.OnSelectionChanged(e); if (!disposing) Sync(); }
+        // The grid clears its selection as it is disposed; the views see no change from that.
+        protected override void Dispose(bool disposing) { this.disposing = true; base.Dispose(disposing); }
 
         // -- hit testing
         GridView ViewAt(Point p)
