@@ -151,13 +151,6 @@ namespace iMeetingX.Tests
             });
         }
 
-        /// <summary>Answers the next file dialog with <paramref name="path"/>, typed into its file name box.</summary>
-        private static void AnswerFileDialog(string path) => When(f => f.AcceptButton != null && All(f).OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown), f =>
-        {
-            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            ((Button)f.AcceptButton).PerformClick();
-        });
-
         [Fact]
         public void ReportSettingsSavedToFileLoadIntoAnotherDocument() => Run(form =>
         {

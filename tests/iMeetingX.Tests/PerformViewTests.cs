@@ -37,20 +37,6 @@ namespace iMeetingX.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Once a form other than the main window opens (a modal dialog), hands it to the answer.</summary>
-        static void Answer(Action<Form> answer)
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-                if (dialog == null) return;
-                Application.Idle -= idle;
-                answer(dialog);
-            };
-            Application.Idle += idle;
-        }
-
         /// <summary>A main window showing the Perform view with a meeting the Plan view added selected, and an action item added to it.</summary>
         static UCPerform Start(out FormMain form, out IMMeeting meeting, out IMMeetingEntry entry)
         {
@@ -159,13 +145,7 @@ namespace iMeetingX.Tests
             string path = TestApp.Temp("entries.csv");
             try
             {
-                Answer(dialog =>
-                {
-                    // The file dialog's editable combo box holds the file name.
-                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                    ((Button)dialog.AcceptButton).PerformClick();
-                });
+                TestApp.AnswerFileDialog(path);
                 Click(view, "bbiEntriesExport");
                 Assert.Contains(entry.Title, File.ReadAllText(path));
             }

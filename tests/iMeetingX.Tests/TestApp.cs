@@ -49,6 +49,14 @@ namespace iMeetingX.Tests
         public static T F<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
+        /// <summary>Answers the next file dialog with <paramref name="path"/>, typed into its editable file name box.</summary>
+        public static void AnswerFileDialog(string path) =>
+            When(f => f.AcceptButton != null && f.Controls.OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown), f =>
+            {
+                f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+
         /// <summary>Answers the next modal dialog matching <paramref name="match"/> from a timer, as the user would; after 5 s any other
         /// dialog is cancelled so that a wrong dialog fails the test instead of blocking it.</summary>
         public static void When(Func<Form, bool> match, Action<Form> answer)
