@@ -155,6 +155,15 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void SecondStartKeepsTheDefaultSettings()
+        {
+            // The first start saves the settings (FirstInstanceRun); the second reads them back from user.config.
+            settings.Save();
+            settings.Reload();
+            Assert.Equal("default", settings["DisplayLanguage"]);
+        }
+
+        [Fact]
         public void OptionsOkStoresSmtpHostAndCancelDoesNot()
         {
             settings["SMTPHostName"] = "old.example.org";

@@ -26,6 +26,16 @@ namespace iMeetingX.Properties
             this[name] = value;
         }
 
+        public override void Save()
+        {
+            // Mono's provider writes a value still at its default as empty text, which a string setting reads back as ""
+            foreach (SettingsPropertyValue value in PropertyValues)
+            {
+                value.PropertyValue = value.PropertyValue;
+            }
+            base.Save();
+        }
+
         // General
         [UserScopedSetting, DefaultSettingValue("True")] public bool UpgradeRequired { get => get<bool>(); set => set(value); }
         [UserScopedSetting, DefaultSettingValue("")] public string Identifier { get => get<string>(); set => set(value); }
