@@ -81,6 +81,36 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void DuplicatePastDemoLimitIsRefused()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                Assert.False(IMApplicationContext.License.IsValid);
+                for (int i = 1; i < Utils.MaxDemoMeetingDetails; i++)
+                    Click(form, "bbiPerformAddActionItem");
+                SelectFirst(F<GridView>(view, "gridViewEntries"));
+                string warning = null;
+                When(f => f.GetType().Name == "MessageForm", f =>
+                {
+                    warning = f.Controls.OfType<Label>().First().Text;
+                    f.Controls.OfType<Button>().First().PerformClick();
+                });
+                Click(view, "bbiEntryDuplicate");
+                Assert.Equal(Utils.LocalizedString("IMLicenseWarningMsg", Utils.ITStandardStringTable), warning);
+                Assert.Equal(Utils.MaxDemoMeetingDetails, meeting.Entries.Count);
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void DoneEntryLeavesOpenSmartListAndJoinsCustomFilterOnDone()
         {
             FormMain form;

@@ -891,6 +891,13 @@ namespace iMeetingX.Gui
         {
             List<IMMeetingEntry> entries = SelectedEntries();
             if (_project == null || entries.Count == 0) return;
+            // The copies keep their meetings, so each of those meetings takes the demo limit as Add does
+            if ((!IMApplicationContext.License.IsValid || IMApplicationContext.License.IsExpired)
+                && entries.SelectMany(entry => entry.MeetingLinks).GroupBy(link => link.Meeting).Any(links => links.Key.Entries.Count + links.Count() > Utils.MaxDemoMeetingDetails))
+            {
+                MainForm.ShowDemoWarning();
+                return;
+            }
             IMMeetingEntry copy = null;
             _project.UndoManager.BeginUndoGrouping();
             try
