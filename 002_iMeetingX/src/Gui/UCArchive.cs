@@ -410,6 +410,15 @@ namespace iMeetingX.Gui {
                 selectedIndex = 0;
             }
 
+            if (selectedIndex >= 0) {
+                int rowHandle = gridViewMeetings.GetRowHandle(selectedIndex);
+                gridViewMeetings.BeginSelection();
+                gridViewMeetings.ClearSelection();
+                gridViewMeetings.SelectRow(rowHandle);
+                gridViewMeetings.FocusedRowHandle = rowHandle;
+                gridViewMeetings.EndSelection();
+            }
+
             if (selectedIndex < 0 && _currentMeeting != null) {
                 CurrentMeeting = null;
             }
