@@ -808,6 +808,8 @@ namespace iMeetingX {
 					// Each moved project is appended here as a new tab page, keeping _projects and
 					// the tabs in step.
 					_projects.Add(project);
+					project.ProjectPropsDidChanged += new IMEventHandler(onProjectPropsDidChange);
+					project.BeforeUndo += new IMUndoEventHandler(onProjectBeforeUndo);
 					this.tcFiles.TabPages.Add(project.Name);
 					form.ForceClose();
 				}
