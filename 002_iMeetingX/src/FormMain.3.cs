@@ -575,9 +575,12 @@ namespace iMeetingX {
 			}
 			if (viewToShow != null) {
 				// The hide callbacks bracket the removal, so the old view is told before and after
-				// it leaves the tab.
+				// it leaves the tab. Focus held inside the old view moves to the tabs first: Mono
+				// leaves it on the removed control, where no shortcut reaches this form.
 				if (viewToHide != null) {
 					viewToHide.WillHide(this);
+					if (viewToHide.ContainsFocus)
+						this.tcFiles.Focus();
 					tab.Controls.Remove(viewToHide);
 					viewToHide.DidHide(this);
 					viewToHide = null;
