@@ -279,6 +279,8 @@ namespace iMeetingX.Gui {
     }
 
     public override void GetPrintData (Views.UCPrint printView) {
+      if (_currentMeeting == null && _currentTemplate != null)
+        printView.PrintInvitation (_currentTemplate);
       if (_currentMeeting != null) {
         switch (_printMode) {
         case IMPrintMode.PrintReport:
