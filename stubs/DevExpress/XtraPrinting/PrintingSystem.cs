@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Reflection;
 using System.Text;
 using DevExpress.XtraReports.UI;
 
@@ -204,6 +205,7 @@ namespace DevExpress.XtraPrinting
         public event PrintDocumentEventHandler StartPrint;
         internal event EventHandler DocumentChanged;
         internal SizeF DefaultPageSize = new SizeF(595, 842);
+        internal string DocumentName = "Report";
 
         /// <summary>The page rectangle in screen pixels at 100% zoom.</summary>
         public Rectangle PageBounds
@@ -228,7 +230,7 @@ namespace DevExpress.XtraPrinting
             if (Pages.Count == 0) return;
             using (var doc = new PrintDocument())
             {
-                doc.DocumentName = "Report";
+                doc.DocumentName = DocumentName;
                 doc.OriginAtMargins = false;
                 StartPrint?.Invoke(this, new PrintDocumentEventArgs(doc));
                 if (!ShowPrintStatusDialog) doc.PrintController = new StandardPrintController();
@@ -254,12 +256,24 @@ namespace DevExpress.XtraPrinting
             int k = 0;
             doc.PrintPage += (o, e) =>
             {
+                if (k == 0) NameJob(doc.DocumentName);
                 e.Graphics.PageUnit = GraphicsUnit.Point;
                 draw(e.Graphics, page(list[k]));
                 e.HasMorePages = ++k < list.Count;
             };
             doc.BeginPrint += (o, e) => k = 0;
             doc.Print();
+        }
+
+        /// <summary>Mono's Unix printing stores the document name into a copy of its open job's record, so the job reaches CUPS
+        /// untitled; this puts the name into the record, which is read when the job is handed to CUPS.</summary>
+        static void NameJob(string name)
+        {
+            var jobs = typeof(PrintDocument).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")
+                ?.GetField("doc_info", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) as System.Collections.Hashtable;
+            if (jobs == null) return;
+            foreach (object job in jobs.Values)
+                job.GetType().GetField("title", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.SetValue(job, name);
         }
 
         public void Dispose() { }

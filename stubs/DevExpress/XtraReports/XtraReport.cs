@@ -1,7 +1,7 @@
 // Stand-in for the reporting library's reports and bands. CreateDocument prints the bands into pages: report header, group
 // headers when a group value changes, the detail band once per data row followed by the detail report bands (each over
 // its own data source), page header/footer and margin bands on every page, then PrintOnPage with page index and count.
-// Report unit: the point (1/72 inch); PageWidth/PageHeight follow PaperKind and Landscape.
+// Report unit: the point (1/72 inch); PageWidth/PageHeight follow PaperKind and Landscape; setting them sets the upright paper size.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -152,8 +152,8 @@ namespace DevExpress.XtraReports.UI
             }
         }
         public bool Landscape { get; set; }
-        public int PageWidth { get => (int)(Landscape ? ph : pw); set { if (Landscape) ph = value; else pw = value; } }
-        public int PageHeight { get => (int)(Landscape ? pw : ph); set { if (Landscape) pw = value; else ph = value; } }
+        public int PageWidth { get => (int)(Landscape ? ph : pw); set => pw = value; }
+        public int PageHeight { get => (int)(Landscape ? pw : ph); set => ph = value; }
         public Margins Margins { get; set; }
         public PrintingSystem PrintingSystem => ps ?? (ps = new PrintingSystem());
         public List<Page> Pages => PrintingSystem.Pages;
@@ -167,6 +167,7 @@ namespace DevExpress.XtraReports.UI
             var size = new SizeF(PageWidth, PageHeight);
             var m = Margins ?? new Margins(0, 0, 0, 0);
             PrintingSystem.DefaultPageSize = size;
+            PrintingSystem.DocumentName = Name ?? "Report";
             var pages = new List<Page>();
             if (RaiseBeforePrint())
             {
