@@ -114,19 +114,19 @@ namespace iMeetingX.Tests
 
         // ---- Documents and Print (issue 12) ----
 
-        /// <summary>Sets the invitation to landscape with a one-column header reading <paramref name="text"/> in the Documents page.</summary>
-        private static IMPrintInfo EditInvitation(FormMain form, string text)
+        /// <summary>Sets the invitation to landscape with a one-column header (or footer) reading <paramref name="text"/> in the Documents page.</summary>
+        private static IMPrintInfo EditInvitation(FormMain form, string text, string part = "Header")
         {
             form.EditReport("IMReportInvitation");
             UCDocuments docs = F<UCDocuments>(form, "ucDocuments1");
             IMPrintInfo info = docs.CurrentPrintInfo;
             Pick(docs, "ddbPaperOrientation", i => Equals(i.Tag, IMPaperOrientation.Landscape));
-            Pick(docs, "ddbHeader", i => Equals(i.Tag, (int)IMPageHeaderFooterTypes.OneColumn) || Equals(i.Tag, IMPageHeaderFooterTypes.OneColumn));
-            F<BarButtonItem>(docs, "bbiEditHeader").PerformClick();
+            Pick(docs, "ddb" + part, i => Equals(i.Tag, (int)IMPageHeaderFooterTypes.OneColumn) || Equals(i.Tag, IMPageHeaderFooterTypes.OneColumn));
+            F<BarButtonItem>(docs, "bbiEdit" + part).PerformClick();
             RichTextBox box = F<RichTextBox>(F<IMHeaderFooterEdit>(docs, "imHeaderFooterEdit1"), "edtText");
             box.Modified = true;
             box.SelectedText = text; // as typed
-            Assert.True(Until(() => (info.HeaderLeftText ?? "").Contains(text)));
+            Assert.True(Until(() => ((part == "Header" ? info.HeaderLeftText : info.FooterLeftText) ?? "").Contains(text)));
             F<SimpleButton>(F<IMHeaderFooterEdit>(docs, "imHeaderFooterEdit1"), "btnDone").PerformClick();
             return info;
         }
@@ -166,25 +166,37 @@ namespace iMeetingX.Tests
             AnswerFileDialog(path);
             F<BarButtonItem>(docs, "bbiSettingsLoad").PerformClick();
             Assert.Equal(IMPaperOrientation.Landscape, entries.PaperOrientation);
-            Assert.True(entries.Report.Landscape);
+            Assert.True(entries.Report.PageWidth > entries.Report.PageHeight);
             Assert.Equal(IMPageHeaderFooterTypes.OneColumn, entries.HeaderType);
             Assert.Equal(invitation.HeaderLeftText, entries.HeaderLeftText);
         });
 
-        /// <summary>Adds a meeting in the Plan view and opens File - Print for it with the PDF printer chosen.</summary>
-        private static void RunPrint(Action<FormMain, UCPrint, IMMeeting> job) => Run(form =>
+        private static IMMeeting AddMeeting(FormMain form)
         {
             F<BarCheckItem>(form, "bciPlan").PerformClick();
             F<BarButtonItem>(form, "bbiPlanAddMeeting").PerformClick();
             Application.DoEvents();
             IMMeeting m = ((UCPlan)form.CurrentView).CurrentMeeting;
             Assert.NotNull(m);
+            return m;
+        }
+
+        /// <summary>Opens File - Print with the PDF printer chosen.</summary>
+        private static UCPrint OpenPrint(FormMain form)
+        {
             form.ShowPrintPreview();
             UCPrint print = F<UCPrint>(form, "ucPrint1");
-            Assert.True(Until(() => F<iMeetingX.Reports.BaseReport>(print, "_currentReport")?.Pages.Count > 0)); // generated on a timer
+            Assert.True(Until(() => F<DevExpress.XtraPrinting.Control.PrintControl>(print, "printControl1").PrintingSystem?.Pages.Count > 0)); // shown on a timer
             Pick(print, "ddbPrinter", i => i.Caption == "PDF");
             Assert.Equal("PDF", F<PrinterSettings>(print, "_printerSettings").PrinterName);
-            job(form, print, m);
+            return print;
+        }
+
+        /// <summary>Adds a meeting in the Plan view and opens File - Print for it with the PDF printer chosen.</summary>
+        private static void RunPrint(Action<FormMain, UCPrint, IMMeeting> job) => Run(form =>
+        {
+            IMMeeting m = AddMeeting(form);
+            job(form, OpenPrint(form), m);
         });
 
         private static string[] Pdfs()
@@ -216,6 +228,36 @@ namespace iMeetingX.Tests
             F<SimpleButton>(print, "btnPrint").PerformClick();
             Assert.Equal("This is not a valid print range", text);
             Assert.False(Until(() => Pdfs().Except(before).Any(), 3));
+        });
+
+        /// <summary>Prints and returns the text of the invitation the print made.</summary>
+        private static string PrintInvitation(UCPrint print, IMMeeting m)
+        {
+            string[] before = Pdfs();
+            F<SimpleButton>(print, "btnPrint").PerformClick();
+            Assert.True(Until(() => Pdfs().Except(before).Any(), 20));
+            return File.ReadAllText(m.LastInvitation.FilePath, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+        }
+
+        [Fact]
+        public void TemplateSelectedAtStartPrints() => Run(form =>
+        {
+            IMMeeting template = Assert.IsType<UCPlan>(form.CurrentView).CurrentTemplate;
+            Assert.NotNull(template);
+            Assert.Contains("(" + template.Name + ")", PrintInvitation(OpenPrint(form), template));
+        });
+
+        [Fact]
+        public void PageFieldsFillPrintedFooter() => Run(form =>
+        {
+            IMMeeting m = AddMeeting(form);
+            for (int i = 0; i < 25; i++)
+                form.CurrentProject.MeetingAddAgendaItem(m, new IMMeetingAgendaItem(m) { Title = "Item " + i, Start = m.Start, Finish = m.Finish });
+            EditInvitation(form, "page [ITPrintPageNumber] of [ITPrintPageCount]", "Footer");
+            F<BackstageViewControl>(form, "backstageViewControl1").SelectedTab = F<BackstageViewTabItem>(form, "bvtiPrint"); // as clicked
+            string pdf = PrintInvitation(OpenPrint(form), m);
+            Assert.Contains("(page 1 of 2)", pdf);
+            Assert.Contains("(page 2 of 2)", pdf);
         });
     }
 }
