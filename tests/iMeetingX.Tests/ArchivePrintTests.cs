@@ -206,12 +206,7 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
-        public void PrintingInvitationToPdfPrinterWritesFile() => RunPrint((form, print, m) =>
-        {
-            string[] before = Pdfs();
-            F<SimpleButton>(print, "btnPrint").PerformClick();
-            Assert.True(Until(() => Pdfs().Except(before).Any(), 20));
-        });
+        public void PrintingInvitationToPdfPrinterWritesFile() => RunPrint((form, print, m) => Print(print));
 
         [Fact]
         public void ReversedCustomRangeIsRefused() => RunPrint((form, print, m) =>
@@ -230,13 +225,12 @@ namespace iMeetingX.Tests
             Assert.False(Until(() => Pdfs().Except(before).Any(), 3));
         });
 
-        /// <summary>Prints and returns the text of the invitation the print made.</summary>
-        private static string PrintInvitation(UCPrint print, IMMeeting m)
+        /// <summary>Presses Print and waits for the PDF printer's file.</summary>
+        private static void Print(UCPrint print)
         {
             string[] before = Pdfs();
             F<SimpleButton>(print, "btnPrint").PerformClick();
             Assert.True(Until(() => Pdfs().Except(before).Any(), 20));
-            return File.ReadAllText(m.LastInvitation.FilePath, System.Text.Encoding.GetEncoding("ISO-8859-1"));
         }
 
         [Fact]
@@ -244,7 +238,8 @@ namespace iMeetingX.Tests
         {
             IMMeeting template = Assert.IsType<UCPlan>(form.CurrentView).CurrentTemplate;
             Assert.NotNull(template);
-            Assert.Contains("(" + template.Name + ")", PrintInvitation(OpenPrint(form), template));
+            Print(OpenPrint(form));
+            Assert.Null(template.LastInvitation); // a template makes no invitation that meetings made from it would copy
         });
 
         [Fact]
@@ -255,7 +250,8 @@ namespace iMeetingX.Tests
                 form.CurrentProject.MeetingAddAgendaItem(m, new IMMeetingAgendaItem(m) { Title = "Item " + i, Start = m.Start, Finish = m.Finish });
             EditInvitation(form, "page [ITPrintPageNumber] of [ITPrintPageCount]", "Footer");
             F<BackstageViewControl>(form, "backstageViewControl1").SelectedTab = F<BackstageViewTabItem>(form, "bvtiPrint"); // as clicked
-            string pdf = PrintInvitation(OpenPrint(form), m);
+            Print(OpenPrint(form));
+            string pdf = File.ReadAllText(m.LastInvitation.FilePath, System.Text.Encoding.GetEncoding("ISO-8859-1")); // made as printed
             Assert.Contains("(page 1 of 2)", pdf);
             Assert.Contains("(page 2 of 2)", pdf);
         });

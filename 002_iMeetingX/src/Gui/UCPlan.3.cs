@@ -445,7 +445,7 @@ namespace iMeetingX.Gui {
 
         public override void DidPrint(Views.UCPrint printView, DataModel.IMMeeting meeting) {
             base.DidPrint(printView, meeting);
-            if(printView.Mode == IMPrintMode.PrintReport) {
+            if(printView.Mode == IMPrintMode.PrintReport && meeting.State != DataModel.IMMeetingState.Template) {
                 _project.MakeInvitation(meeting);
                 _project.UndoManager.SetActionName(Utils.LocalizedString("UndoMakeMeetingInvitation", LOCALE_FILE));
             }
