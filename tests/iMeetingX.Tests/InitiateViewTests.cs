@@ -29,6 +29,17 @@ namespace iMeetingX.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens the ribbon's Add menu by its arrow, as a click on the arrow does, and clicks one of its entries.</summary>
+        private static void clickInAddMenu(FormMain form, string item)
+        {
+            ToolStripDropDown menu = F<PopupMenu>(form, "pmInitiateNew").DropDown;
+            ToolStripDropDownItem add = F<Control>(form, "ribbonControl1").Controls.OfType<ToolStrip>()
+                .SelectMany(s => s.Items.OfType<ToolStripDropDownItem>()).Single(i => i.DropDown == menu);
+            add.ShowDropDown();
+            menu.Items.Cast<ToolStripItem>().Single(i => i.Text == F<BarItem>(form, item).Caption).PerformClick();
+            Application.DoEvents();
+        }
+
         private static void undo(FormMain form, int times = 1) { for (int i = 0; i < times; i++) click(form, "bbiUndo"); }
         private static void redo(FormMain form, int times = 1) { for (int i = 0; i < times; i++) click(form, "bbiRedo"); }
 
@@ -117,7 +128,7 @@ namespace iMeetingX.Tests
             {
                 IMParticipant ann = addParticipant(form, view, "Ann", "Lee");
                 IMParticipant bob = addParticipant(form, view, "Bob", "Ray");
-                click(form, "bbiInitAddGroup");
+                clickInAddMenu(form, "bbiInitAddGroup");
                 type(F<GridView>(view, "gvGroups"), "Title", "Board");
                 IMDistributionGroup group = project.DistributionGroups.Values.Single();
                 Assert.Equal("Board", group.Name);

@@ -281,6 +281,7 @@ namespace DevExpress.XtraBars
             if (actAsDropDown) s = new ToolStripDropDownButton { ShowDropDownArrow = AllowDrawArrow };
             else { var sb = new ToolStripSplitButton(); sb.ButtonClick += (o, e) => Click(link); s = sb; }
             s.DropDown = dd.DropDown;
+            if (dd is PopupMenu menu) s.DropDownOpening += (o, e) => menu.Fill();
             return new ToolStripItem[] { s };
         }
 

@@ -279,6 +279,8 @@ namespace DevExpress.XtraBars
         private protected virtual void OnMenuCreated(ContextMenuStrip strip) { }
         /// <summary>Puts the menu's entries into the strip before it opens.</summary>
         private protected virtual void FillMenu(ContextMenuStrip strip) => ItemLinks.Fill(strip.Items, ViewKind.Menu);
+        /// <summary>Fills the menu for a button that opens it only when it has entries.</summary>
+        internal void Fill() => FillMenu((ContextMenuStrip)DropDown);
         public void AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         /// <summary>Shows the menu at a point in screen coordinates.</summary>
