@@ -111,6 +111,30 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void EntryAddedWithSmartListShownIsListedAndInspected()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                SelectFirst(F<GridView>(view, "gridViewFilters"));
+                IMMeetingEntryFilter smartList = view.CurrentFilter;
+                Click(form, "bbiPerformAddActionItem");
+                IMMeetingEntry added = form.CurrentProject.Entries.Values.Single(e => e != entry);
+                Assert.Same(smartList, view.CurrentFilter);
+                Assert.Equal(2, Rows(view));
+                Assert.Equal(added.Title, F<MemoEdit>(view, "edtEntryTitle").Text);
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ChangeLogRecordsTitleChange()
         {
             FormMain form;

@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, rightDown, disposing;
+        bool rebuilding, rightDown, disposing, focusSelected = true;
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -86,9 +86,10 @@ namespace DevExpress.XtraGrid
             var v = Main;
             if (v == null || v.IsLocked) return;
             rebuilding = true;
+            int focus = v.Data == null ? 0 : FocusedHandle(v);
             try
             {
-                int focus = v.Data == null ? 0 : FocusedHandle(v);
+                var selected = new HashSet<object>(v.Data == null ? new object[0] : SelectedHandles(v).Where(h => v.Data.Order[h] < v.Data.List.Count).Select(v.GetRow));
                 if (IsCurrentCellInEditMode) CancelEdit();
                 ApplyOptions(v);
                 SyncColumns(v);
@@ -102,11 +103,15 @@ namespace DevExpress.XtraGrid
                     RowCount = shown.Count;
                     SetHeights();
                     if (v.DataRowCount > 0) SetCurrent(IndexOf(v, Math.Max(0, Math.Min(focus, v.DataRowCount - 1))));
+                    // The rows keep their selection; a row brought into focus is selected as the focused row was before the list emptied.
+                    if (MultiSelect) { ClearSelection(); for (int h = 0; h < v.DataRowCount; h++) if (selected.Contains(v.GetRow(h))) SelectHandle(v, h, true);
+                                       if (focus == InvalidRowHandle && focusSelected && CurrentCell != null) Rows[CurrentCell.RowIndex].Selected = true; }
                 }
                 Invalidate();
             }
             finally { rebuilding = false; }
-            Sync();
+            // A row that new rows bring into focus is reported once the code that rebinds has run.
+            if (focus == InvalidRowHandle && FocusedHandle(v) != InvalidRowHandle && IsHandleCreated) BeginInvoke((Action)Sync); else Sync();
         }
         void AddRows(ViewData d)
         {
@@ -254,8 +259,9 @@ namespace DevExpress.XtraGrid
         /// <summary>Raises FocusedRowChanged, FocusedViewChanged and SelectionChanged for what changed since the last call.</summary>
         void Sync()
         {
-            if (rebuilding || selectionLock > 0 || Main == null || Disposing) return;
+            if (rebuilding || selectionLock > 0 || Main == null || Disposing || IsDisposed) return;
             int i = CurrentCellAddress.Y;
+            if (i >= 0 && i < RowCount) focusSelected = Rows[i].Selected;
             ColumnView view = i >= 0 && i < shown.Count ? shown[i].Data.View : mainView as ColumnView;
             int h = FocusedHandle(view);
             var sel = SelectedHandles(Main);
