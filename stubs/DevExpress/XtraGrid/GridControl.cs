@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, rightDown, disposing, focusSelected = true;
+        bool rebuilding, rightDown, disposing, focusSelected = true, noKeyEdit;
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -359,6 +359,13 @@ namespace DevExpress.XtraGrid
             if (!e.Handled) (FocusedView as ColumnView ?? Main)?.OnKeyDown(e);
             if (!e.Handled) Locked(() => base.OnKeyDown(e));
         }
+        /// <summary>Only a key pressed without Ctrl or Alt opens the cell editor: not a command (undo, copy, ...), nor the release of its key.</summary>
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            noKeyEdit = m.Msg != 0x100 /* WM_KEYDOWN */ || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
+            try { return base.ProcessKeyEventArgs(ref m); } finally { noKeyEdit = false; }
+        }
+        public override bool BeginEdit(bool selectAll) => !noKeyEdit && base.BeginEdit(selectAll);
         protected override void OnScroll(ScrollEventArgs e)
         {
             base.OnScroll(e);
