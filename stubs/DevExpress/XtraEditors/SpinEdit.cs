@@ -1,5 +1,6 @@
 // Stand-in for the UI library's spin, time, date and memo editors: a TextBox (or DateTimePicker) with up/down buttons.
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -135,11 +136,10 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
-        protected override bool IsNativeButton(EditorButton b) => b.Kind == ButtonPredefines.Combo;
         DateTimePicker Picker => (DateTimePicker)Inner;
         protected override Control CreateInner()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom };
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowUpDown = true };   // the editor's own button opens its calendar
             p.ValueChanged += (s, e) => OnInnerChanged(p.Value);
             p.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False) { EditValue = null; IsModified = true; } };
             return p;
@@ -168,11 +168,20 @@ namespace DevExpress.XtraEditors
         {
             if (EditValue is DateTime d) { Picker.CustomFormat = Pattern(); Picker.Value = d < Picker.MinDate ? Picker.MinDate : d > Picker.MaxDate ? Picker.MaxDate : d; }
             else Picker.CustomFormat = " ";
+            Picker.Invalidate();   // Mono's picker doesn't repaint for a new format
         });
-        protected override void OnEditValueChanged() { if (EditValue is DateTime && Picker.CustomFormat == " ") RunSynced(() => Picker.CustomFormat = Pattern()); base.OnEditValueChanged(); }
+        protected override void OnEditValueChanged() { if (EditValue is DateTime && Picker.CustomFormat == " ") RunSynced(() => { Picker.CustomFormat = Pattern(); Picker.Invalidate(); }); base.OnEditValueChanged(); }
         protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); if (EditValue is DateTime) RunSynced(() => Picker.CustomFormat = Pattern()); }
-        public override void ShowPopup() { Picker.Focus(); SendKeys.Send("%{DOWN}"); }
-        protected override Control CreatePopupContent() => new MonthCalendar();
+        /// <summary>A calendar as large as its days need (Mono draws them only at a larger font); a picked day is taken and validated at once.</summary>
+        protected override Control CreatePopupContent()
+        {
+            var calendar = new MonthCalendar { MaxSelectionCount = 1 };
+            calendar.Font = new Font(calendar.Font.FontFamily, calendar.Font.SizeInPoints + 2.25f);
+            if (EditValue is DateTime d) calendar.SetDate(d);
+            calendar.DateSelected += (s, e) => { CancelPopup(); EditValue = e.Start.Date + (EditValue is DateTime t ? t.TimeOfDay : TimeSpan.Zero); IsModified = true; DoValidate(); };
+            Properties.PopupFormMinSize = calendar.Size;
+            return calendar;
+        }
     }
 
     public class MemoEdit : TextEdit
