@@ -49,6 +49,18 @@ namespace DevExpress.Utils
         }
         public void BeginInit() { }
         public void EndInit() { }
+        /// <summary>The size its contents ask for; Mono's layout leaves docked contents out of a panel's preferred size.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Needed(base.GetPreferredSize(proposedSize), this);
+        static Size Needed(Size size, Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Size needed = Needed(c.GetPreferredSize(Size.Empty), c);
+                Point at = c.Dock == DockStyle.None ? c.Location : Point.Empty;
+                size = new Size(Math.Max(size.Width, at.X + needed.Width), Math.Max(size.Height, at.Y + needed.Height));
+            }
+            return size;
+        }
     }
 
     /// <summary>The content panel of a FlyoutPanel.</summary>
