@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, rightDown, disposing, focusSelected = true, noKeyEdit;
+        bool rebuilding, disposing, focusSelected = true, noKeyEdit;
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -330,8 +330,7 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var a = DX(e);
-            rightDown = e.Button == MouseButtons.Right;
-            try { Locked(() => base.OnMouseDown(a)); } finally { rightDown = false; }
+            if (e.Button != MouseButtons.Right) Locked(() => base.OnMouseDown(a));   // a right click leaves focus and selection as they are
             ViewAt(e.Location)?.OnMouse(0, a);
         }
         protected override void OnMouseMove(MouseEventArgs e) { var a = DX(e); base.OnMouseMove(a); ViewAt(e.Location)?.OnMouse(2, a); }
@@ -413,7 +412,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellBeginEdit(e);
             var r = shown[e.RowIndex]; var v = ViewOf(r); var col = ColumnOf(r, e.ColumnIndex);
-            if (rightDown || v != Main || r.Handle < 0 || col == null || !CanEdit(v, col) || !v.OnShowingEditor()) e.Cancel = true;
+            if (v != Main || r.Handle < 0 || col == null || !CanEdit(v, col) || !v.OnShowingEditor()) e.Cancel = true;
         }
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) { base.OnEditingControlShowing(e); Main?.OnShownEditor(); }
         internal void EditCell(ColumnView v, int mode)
