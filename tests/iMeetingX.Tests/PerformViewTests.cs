@@ -135,6 +135,32 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void CommandsOnTwoSelectedEntriesChangeBoth()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                Click(form, "bbiPerformAddActionItem");
+                GridView entries = F<GridView>(view, "gridViewEntries");
+                entries.SelectRow(entries.GetRowHandle(0));
+                entries.SelectRow(entries.GetRowHandle(1));
+                Assert.True(F<BarItem>(view, "bsiEntryState").Enabled && F<BarItem>(view, "bsiEntryPriority").Enabled);   // the context menu's
+                Click(view, "bbiEntryStateInProgress");
+                Click(view, "bbiEntryPriorityHigh");
+                Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryState.InProgress, e.State));
+                Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryPriority.High, e.Priority));
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ChangeLogRecordsTitleChange()
         {
             FormMain form;

@@ -606,6 +606,7 @@ namespace iMeetingX.Gui
         void FilterEntries(int entryId = -1)
         {
             IMMeetingEntryDetail focused = gridViewEntries.GetFocusedRow() as IMMeetingEntryDetail;
+            List<IMMeetingEntry> selected = entryId < 0 ? SelectedEntries() : new List<IMMeetingEntry>();
             if (entryId < 0 && focused != null)
                 entryId = focused.EntryId;
             string find = pnlFind.Visible ? edtFind.Text.Trim() : "";
@@ -614,6 +615,9 @@ namespace iMeetingX.Gui
             gcEntries.RefreshDataSource();
             int index = _entries.FindIndex(d => d.EntryId == entryId);
             SelectRow(gridViewEntries, index < 0 && _entries.Count > 0 ? 0 : index, true);
+            for (int i = 0; i < _entries.Count; i++)   // the other selected entries that are still listed stay selected
+                if (selected.Contains(_entries[i].Entry))
+                    gridViewEntries.SelectRow(gridViewEntries.GetRowHandle(i));
             gridViewEntries_SelectionChanged(gridViewEntries, null);
         }
 
@@ -739,7 +743,9 @@ namespace iMeetingX.Gui
 
         void EntriesEditMenuEnable(bool enable)
         {
-            bsiEntryType.Enabled = bsiEntryState.Enabled = bsiEntryPriority.Enabled = bsiEntryFollowUp.Enabled = bbiEntryDuplicate.Enabled = bbiEntryDelete.Enabled = enable;
+            // Type, state, priority and follow-up change every selected entry, so several selected entries keep them.
+            bsiEntryType.Enabled = bsiEntryState.Enabled = bsiEntryPriority.Enabled = bsiEntryFollowUp.Enabled = enable || gridViewEntries.SelectedRowsCount > 1 && CanEditMeeting;
+            bbiEntryDuplicate.Enabled = bbiEntryDelete.Enabled = enable;
             pnlInspector.Enabled = enable;
         }
 
