@@ -141,6 +141,56 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void EntryAddedWithSmartListShownIsListedAndInspected()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                SelectFirst(F<GridView>(view, "gridViewFilters"));
+                IMMeetingEntryFilter smartList = view.CurrentFilter;
+                Click(form, "bbiPerformAddActionItem");
+                IMMeetingEntry added = form.CurrentProject.Entries.Values.Single(e => e != entry);
+                Assert.Same(smartList, view.CurrentFilter);
+                Assert.Equal(2, Rows(view));
+                Assert.Equal(added.Title, F<MemoEdit>(view, "edtEntryTitle").Text);
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CommandsOnTwoSelectedEntriesChangeBoth()
+        {
+            FormMain form;
+            IMMeeting meeting;
+            IMMeetingEntry entry;
+            UCPerform view = Start(out form, out meeting, out entry);
+            try
+            {
+                Click(form, "bbiPerformAddActionItem");
+                GridView entries = F<GridView>(view, "gridViewEntries");
+                entries.SelectRow(entries.GetRowHandle(0));
+                entries.SelectRow(entries.GetRowHandle(1));
+                Assert.True(F<BarItem>(view, "bsiEntryState").Enabled && F<BarItem>(view, "bsiEntryPriority").Enabled);   // the context menu's
+                Click(view, "bbiEntryStateInProgress");
+                Click(view, "bbiEntryPriorityHigh");
+                Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryState.InProgress, e.State));
+                Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryPriority.High, e.Priority));
+            }
+            finally
+            {
+                form.CloseForUpdate();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ChangeLogRecordsTitleChange()
         {
             FormMain form;

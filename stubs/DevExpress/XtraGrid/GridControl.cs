@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, rightDown, disposing;
+        bool rebuilding, disposing, focusSelected = true, noKeyEdit;
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -86,9 +86,10 @@ namespace DevExpress.XtraGrid
             var v = Main;
             if (v == null || v.IsLocked) return;
             rebuilding = true;
+            int focus = v.Data == null ? 0 : FocusedHandle(v);
             try
             {
-                int focus = v.Data == null ? 0 : FocusedHandle(v);
+                var selected = new HashSet<object>(v.Data == null ? new object[0] : SelectedHandles(v).Where(h => v.Data.Order[h] < v.Data.List.Count).Select(v.GetRow));
                 if (IsCurrentCellInEditMode) CancelEdit();
                 ApplyOptions(v);
                 SyncColumns(v);
@@ -102,11 +103,15 @@ namespace DevExpress.XtraGrid
                     RowCount = shown.Count;
                     SetHeights();
                     if (v.DataRowCount > 0) SetCurrent(IndexOf(v, Math.Max(0, Math.Min(focus, v.DataRowCount - 1))));
+                    // The rows keep their selection; a row brought into focus is selected as the focused row was before the list emptied.
+                    if (MultiSelect) { ClearSelection(); for (int h = 0; h < v.DataRowCount; h++) if (selected.Contains(v.GetRow(h))) SelectHandle(v, h, true);
+                                       if (focus == InvalidRowHandle && focusSelected && CurrentCell != null) Rows[CurrentCell.RowIndex].Selected = true; }
                 }
                 Invalidate();
             }
             finally { rebuilding = false; }
-            Sync();
+            // A row that new rows bring into focus is reported once the code that rebinds has run.
+            if (focus == InvalidRowHandle && FocusedHandle(v) != InvalidRowHandle && IsHandleCreated) BeginInvoke((Action)Sync); else Sync();
         }
         void AddRows(ViewData d)
         {
@@ -254,8 +259,9 @@ namespace DevExpress.XtraGrid
         /// <summary>Raises FocusedRowChanged, FocusedViewChanged and SelectionChanged for what changed since the last call.</summary>
         void Sync()
         {
-            if (rebuilding || selectionLock > 0 || Main == null || Disposing) return;
+            if (rebuilding || selectionLock > 0 || Main == null || Disposing || IsDisposed) return;
             int i = CurrentCellAddress.Y;
+            if (i >= 0 && i < RowCount) focusSelected = Rows[i].Selected;
             ColumnView view = i >= 0 && i < shown.Count ? shown[i].Data.View : mainView as ColumnView;
             int h = FocusedHandle(view);
             var sel = SelectedHandles(Main);
@@ -324,8 +330,7 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var a = DX(e);
-            rightDown = e.Button == MouseButtons.Right;
-            try { Locked(() => base.OnMouseDown(a)); } finally { rightDown = false; }
+            if (e.Button != MouseButtons.Right) Locked(() => base.OnMouseDown(a));   // a right click leaves focus and selection as they are
             ViewAt(e.Location)?.OnMouse(0, a);
         }
         protected override void OnMouseMove(MouseEventArgs e) { var a = DX(e); base.OnMouseMove(a); ViewAt(e.Location)?.OnMouse(2, a); }
@@ -353,6 +358,13 @@ namespace DevExpress.XtraGrid
             if (!e.Handled) (FocusedView as ColumnView ?? Main)?.OnKeyDown(e);
             if (!e.Handled) Locked(() => base.OnKeyDown(e));
         }
+        /// <summary>Only a key pressed without Ctrl or Alt opens the cell editor: not a command (undo, copy, ...), nor the release of its key.</summary>
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            noKeyEdit = m.Msg != 0x100 /* WM_KEYDOWN */ || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
+            try { return base.ProcessKeyEventArgs(ref m); } finally { noKeyEdit = false; }
+        }
+        public override bool BeginEdit(bool selectAll) => !noKeyEdit && base.BeginEdit(selectAll);
         protected override void OnScroll(ScrollEventArgs e)
         {
             base.OnScroll(e);
@@ -400,7 +412,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellBeginEdit(e);
             var r = shown[e.RowIndex]; var v = ViewOf(r); var col = ColumnOf(r, e.ColumnIndex);
-            if (rightDown || v != Main || r.Handle < 0 || col == null || !CanEdit(v, col) || !v.OnShowingEditor()) e.Cancel = true;
+            if (v != Main || r.Handle < 0 || col == null || !CanEdit(v, col) || !v.OnShowingEditor()) e.Cancel = true;
         }
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) { base.OnEditingControlShowing(e); Main?.OnShownEditor(); }
         internal void EditCell(ColumnView v, int mode)
