@@ -112,6 +112,21 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void AddedMeetingIsShownAgainAfterPerformAndBack()
+        {
+            Run((form, plan) =>
+            {
+                IMMeeting meeting = AddMeeting(form, plan, "Review");
+                F<BarCheckItem>(form, "bciPerform").PerformClick();
+                Application.DoEvents();
+                F<BarCheckItem>(form, "bciPlan").PerformClick();
+                Application.DoEvents();
+                Assert.Same(meeting, Assert.IsType<UCPlan>(form.CurrentView).CurrentMeeting);
+                Assert.True(F<BarButtonItem>(form, "bbiPrintInvitations").Enabled);
+            });
+        }
+
+        [Fact]
         public void AddMeetingAndSetNameStartAndLocation()
         {
             Run((form, plan) =>

@@ -148,7 +148,7 @@ namespace iMeetingX.Tests
             Assert.NotNull(task);
             until(() => task.State == IMTaskState.Done || task.State == IMTaskState.Error, "feedback task");
             Assert.True(task.State == IMTaskState.Done, task.State + ": " + task.LastError);
-            Assert.DoesNotContain(task, IMApplicationContext.Tasks);
+            until(() => !IMApplicationContext.Tasks.ToArray().Contains(task), "feedback task removed");
             string stored = File.ReadAllText(Directory.GetFiles(Path.Combine(officeDir, "feedback"), "*.txt").Single());
             Assert.Contains("TGFeedbackMessage=Planning works well", stored);
             Assert.Contains("TGFeedbackType=2", stored);

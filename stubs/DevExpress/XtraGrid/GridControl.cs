@@ -48,7 +48,8 @@ namespace DevExpress.XtraGrid
         readonly List<ViewRow> shown = new List<ViewRow>();   // one per DataGridView row
         readonly int defaultRowHeight;
         int selectionLock, topRow = -1;
-        bool rebuilding, disposing, focusSelected = true, noKeyEdit;
+        bool rebuilding, disposing, focusSelected = true, noKeyEdit, restoring;
+        static int selections; int selectedAt;   // the order in which the grids took a selection
         ColumnView lastView; int lastHandle = InvalidRowHandle; int[] lastSelection = new int[0];
 
         public GridControl()
@@ -87,6 +88,7 @@ namespace DevExpress.XtraGrid
             if (v == null || v.IsLocked) return;
             rebuilding = true;
             int focus = v.Data == null ? 0 : FocusedHandle(v);
+            bool restore = focus == InvalidRowHandle && focusSelected && !RestoredLater();
             try
             {
                 var selected = new HashSet<object>(v.Data == null ? new object[0] : SelectedHandles(v).Where(h => v.Data.Order[h] < v.Data.List.Count).Select(v.GetRow));
@@ -105,14 +107,19 @@ namespace DevExpress.XtraGrid
                     if (v.DataRowCount > 0) SetCurrent(IndexOf(v, Math.Max(0, Math.Min(focus, v.DataRowCount - 1))));
                     // The rows keep their selection; a row brought into focus is selected as the focused row was before the list emptied.
                     if (MultiSelect) { ClearSelection(); for (int h = 0; h < v.DataRowCount; h++) if (selected.Contains(v.GetRow(h))) SelectHandle(v, h, true);
-                                       if (focus == InvalidRowHandle && focusSelected && CurrentCell != null) Rows[CurrentCell.RowIndex].Selected = true; }
+                                       if (restore && CurrentCell != null) Rows[CurrentCell.RowIndex].Selected = true; }
                 }
                 Invalidate();
             }
             finally { rebuilding = false; }
             // A row that new rows bring into focus is reported once the code that rebinds has run.
-            if (focus == InvalidRowHandle && FocusedHandle(v) != InvalidRowHandle && IsHandleCreated) BeginInvoke((Action)Sync); else Sync();
+            if (focus == InvalidRowHandle && FocusedHandle(v) != InvalidRowHandle && IsHandleCreated) { restoring = true; BeginInvoke((Action)(() => { restoring = false; Sync(); })); }
+            else Sync();
         }
+        /// <summary>Whether another grid of the window, waiting for its rows or just given them back, took its selection after this one did:
+        /// of the grids that a window fills again, only the one selected last gets its selected row back.</summary>
+        bool RestoredLater() => FindForm() is Form f && Grids(f).Any(g => g != this && (g.restoring || g.focusSelected && g.RowCount == 0) && g.selectedAt > selectedAt);
+        static IEnumerable<GridControl> Grids(Control c) => c.Controls.Cast<Control>().SelectMany(x => x is GridControl g ? new[] { g } : Grids(x));
         void AddRows(ViewData d)
         {
             foreach (var r in d.Rows)
@@ -268,6 +275,7 @@ namespace DevExpress.XtraGrid
             ColumnView pv = lastView; int ph = lastHandle;
             bool selChanged = !sel.SequenceEqual(lastSelection);
             lastView = view; lastHandle = h; lastSelection = sel;
+            if (selChanged && sel.Length > 0) selectedAt = ++selections;
             if (pv != null && pv != view) FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(view, pv));
             if ((pv ?? view) != view || ph != h) view?.OnFocusedRowChanged(pv == view ? ph : InvalidRowHandle, h);
             if (selChanged) Main.OnSelectionChanged();
