@@ -37,42 +37,41 @@ namespace iMeetingX.Tests
             Application.DoEvents();
         }
 
-        /// <summary>A main window showing the Perform view with a meeting the Plan view added selected, and an action item added to it.</summary>
-        static UCPerform Start(out FormMain form, out IMMeeting meeting, out IMMeetingEntry entry)
+        /// <summary>Runs the job on a main window showing the Perform view with a meeting the Plan view added selected, and an action
+        /// item added to it; closes the window after.</summary>
+        static void Run(Action<FormMain, IMMeeting, IMMeetingEntry, UCPerform> job)
         {
-            form = TestApp.NewMainForm();
-            Click(form, "bciPlan");
-            Click(form, "bbiPlanAddItem");
-            meeting = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Active);
-            Click(form, "bciPerform");
-            UCPerform view = Assert.IsType<UCPerform>(form.CurrentView);
-            SelectFirst(F<GridView>(view, "gridViewMeetings"));
-            Assert.Same(meeting, view.CurrentMeeting);
-            Click(form, "bbiPerformAddActionItem");
-            entry = form.CurrentProject.Entries.Values.Single();
-            return view;
-        }
-
-        [Fact]
-        public void AddedEntryShowsInItsMeetingsList()
-        {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
+            FormMain form = TestApp.NewMainForm();
             try
             {
-                Assert.Equal(IMMeetingEntryType.Issue, entry.Type);
-                Assert.True(entry.HasMeeting(meeting));
-                GridView entries = F<GridView>(view, "gridViewEntries");
-                Assert.Equal(1, entries.RowCount);
-                Assert.Same(entry, ((DC.IMMeetingEntryDetail)entries.GetRow(entries.GetRowHandle(0))).Entry);
+                Click(form, "bciPlan");
+                Click(form, "bbiPlanAddItem");
+                IMMeeting meeting = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Active);
+                Click(form, "bciPerform");
+                UCPerform view = Assert.IsType<UCPerform>(form.CurrentView);
+                SelectFirst(F<GridView>(view, "gridViewMeetings"));
+                Assert.Same(meeting, view.CurrentMeeting);
+                Click(form, "bbiPerformAddActionItem");
+                job(form, meeting, form.CurrentProject.Entries.Values.Single(), view);
             }
             finally
             {
                 form.CloseForUpdate();
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void AddedEntryShowsInItsMeetingsList()
+        {
+            Run((form, meeting, entry, view) =>
+            {
+                Assert.Equal(IMMeetingEntryType.Issue, entry.Type);
+                Assert.True(entry.HasMeeting(meeting));
+                GridView entries = F<GridView>(view, "gridViewEntries");
+                Assert.Equal(1, entries.RowCount);
+                Assert.Same(entry, ((DC.IMMeetingEntryDetail)entries.GetRow(entries.GetRowHandle(0))).Entry);
+            });
         }
 
         static int Rows(UCPerform view)
@@ -83,11 +82,7 @@ namespace iMeetingX.Tests
         [Fact]
         public void DuplicatePastDemoLimitIsRefused()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
-            try
+            Run((form, meeting, entry, view) =>
             {
                 Assert.False(IMApplicationContext.License.IsValid);
                 for (int i = 1; i < Utils.MaxDemoMeetingDetails; i++)
@@ -102,22 +97,13 @@ namespace iMeetingX.Tests
                 Click(view, "bbiEntryDuplicate");
                 Assert.Equal(Utils.LocalizedString("IMLicenseWarningMsg", Utils.ITStandardStringTable), warning);
                 Assert.Equal(Utils.MaxDemoMeetingDetails, meeting.Entries.Count);
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void DoneEntryLeavesOpenSmartListAndJoinsCustomFilterOnDone()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
-            try
+            Run((form, meeting, entry, view) =>
             {
                 SelectFirst(F<GridView>(view, "gridViewFilters"));
                 Assert.Equal("SmartListAllOpenActivities", view.CurrentFilter.FilterName);
@@ -132,22 +118,13 @@ namespace iMeetingX.Tests
                 F<SimpleButton>(view, "btnFilterEditorDone").PerformClick();
                 Assert.Equal("[StateInt] = 3", custom.FilterString);
                 Assert.Equal(1, Rows(view));
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void EntryAddedWithSmartListShownIsListedAndInspected()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
-            try
+            Run((form, meeting, entry, view) =>
             {
                 SelectFirst(F<GridView>(view, "gridViewFilters"));
                 IMMeetingEntryFilter smartList = view.CurrentFilter;
@@ -156,22 +133,13 @@ namespace iMeetingX.Tests
                 Assert.Same(smartList, view.CurrentFilter);
                 Assert.Equal(2, Rows(view));
                 Assert.Equal(added.Title, F<MemoEdit>(view, "edtEntryTitle").Text);
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void CommandsOnTwoSelectedEntriesChangeBoth()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
-            try
+            Run((form, meeting, entry, view) =>
             {
                 Click(form, "bbiPerformAddActionItem");
                 GridView entries = F<GridView>(view, "gridViewEntries");
@@ -182,22 +150,13 @@ namespace iMeetingX.Tests
                 Click(view, "bbiEntryPriorityHigh");
                 Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryState.InProgress, e.State));
                 Assert.All(form.CurrentProject.Entries.Values, e => Assert.Equal(IMMeetingEntryPriority.High, e.Priority));
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void ChangeLogRecordsTitleChange()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
-            try
+            Run((form, meeting, entry, view) =>
             {
                 string old = entry.Title;
                 MemoEdit title = F<MemoEdit>(view, "edtEntryTitle");
@@ -207,58 +166,41 @@ namespace iMeetingX.Tests
                 IMMeetingEntryChangeLogEntry change = entry.ChangeLog.Last();
                 Assert.Equal(old, change.LocalizedOldValue);
                 Assert.Equal("Budget review", change.LocalizedNewValue);
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void EntriesExportToCsvWithTitle()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            UCPerform view = Start(out form, out meeting, out entry);
             string path = TestApp.Temp("entries.csv");
-            try
+            Run((form, meeting, entry, view) =>
             {
                 TestApp.AnswerFileDialog(path);
                 Click(view, "bbiEntriesExport");
                 Assert.Contains(entry.Title, File.ReadAllText(path));
-            }
-            finally
-            {
-                form.CloseForUpdate();
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void MinutesPdfHoldsEntryTitle()
         {
-            FormMain form;
-            IMMeeting meeting;
-            IMMeetingEntry entry;
-            Start(out form, out meeting, out entry);
             // Sent without preview and without a mail server: the minutes are made and no mail goes out.
             ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("iMeetingX.Properties.Settings").GetProperty("Default").GetValue(null);
             object smtp = settings["UseSmtpServer"], preview = settings["AlwaysPreviewDocuments"];
             settings["UseSmtpServer"] = settings["AlwaysPreviewDocuments"] = false;
             try
             {
-                Click(form, "bbiSendMeetingMinutes");
-                Assert.NotNull(meeting.LastMeetingMinute);
-                Assert.Contains(entry.Title, System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(meeting.LastMeetingMinute.FilePath)));
+                Run((form, meeting, entry, view) =>
+                {
+                    Click(form, "bbiSendMeetingMinutes");
+                    Assert.NotNull(meeting.LastMeetingMinute);
+                    Assert.Contains(entry.Title, System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(meeting.LastMeetingMinute.FilePath)));
+                });
             }
             finally
             {
                 settings["UseSmtpServer"] = smtp;
                 settings["AlwaysPreviewDocuments"] = preview;
-                form.CloseForUpdate();
-                form.Close();
             }
         }
     }
