@@ -248,7 +248,9 @@ namespace iMeetingX.Tests
             IMMeeting m = AddMeeting(form);
             for (int i = 0; i < 25; i++)
                 form.CurrentProject.MeetingAddAgendaItem(m, new IMMeetingAgendaItem(m) { Title = "Item " + i, Start = m.Start, Finish = m.Finish });
-            EditInvitation(form, "page [ITPrintPageNumber] of [ITPrintPageCount]", "Footer");
+            IMPrintInfo info = EditInvitation(form, "page [ITPrintPageNumber] of [ITPrintPageCount]", "Footer");
+            F<FontEdit>(F<UCDocuments>(form, "ucDocuments1"), "edtFontFamily").SelectedItem = "DejaVu Serif"; // as picked
+            Assert.Contains("DejaVu Serif", info.FooterLeftText);
             F<BackstageViewControl>(form, "backstageViewControl1").SelectedTab = F<BackstageViewTabItem>(form, "bvtiPrint"); // as clicked
             Print(OpenPrint(form));
             string pdf = File.ReadAllText(m.LastInvitation.FilePath, System.Text.Encoding.GetEncoding("ISO-8859-1")); // made as printed

@@ -550,10 +550,17 @@ namespace iMeetingX.DataModel
                 {
                     Font font;
                     box.Rtf = rtfText;
-                    for (int i = 0, ni = box.TextLength; i < ni; i++)
+                    for (int i = 0, j, ni = box.TextLength; i < ni; i = j)
                     {
                         box.Select(i, 1);
                         font = box.SelectionFont;
+                        for (j = i + 1; j < ni; j++)
+                        {
+                            box.Select(j, 1);
+                            if (box.SelectionFont.Size != font.Size || box.SelectionFont.Style != font.Style)
+                                break;
+                        }
+                        box.Select(i, j - i);
                         box.SelectionFont = new Font(familyName, font.Size, font.Style);
                     }
                     rtfResult = box.Rtf;
