@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using iMeetingX.DataModel;
 using iMeetingX.Gui;
+using iMeetingX.Gui.Views;
 using Xunit;
 using static iMeetingX.Tests.TestApp;
 
@@ -123,6 +124,30 @@ namespace iMeetingX.Tests
                 Application.DoEvents();
                 Assert.Same(meeting, Assert.IsType<UCPlan>(form.CurrentView).CurrentMeeting);
                 Assert.True(F<BarButtonItem>(form, "bbiPrintInvitations").Enabled);
+            });
+        }
+
+        [Fact]
+        public void MeetingAddedAfterTemplateMenuPreviewsWhileTheProgramIdles()
+        {
+            Run((form, plan) =>
+            {
+                PopupMenu menu = F<PopupMenu>(plan, "pmTemplateOptions");
+                menu.ShowPopup(plan.PointToScreen(System.Drawing.Point.Empty)); // as right-clicked
+                menu.HidePopup();
+                AddMeeting(form, plan, "Review");
+                form.ShowPrintPreview();
+                var preview = F<DevExpress.XtraPrinting.Control.PrintControl>(F<UCPrint>(form, "ucPrint1"), "printControl1");
+                // The program's own message loop, idle passes included; the preview is made on a timer.
+                using (Form loop = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-500, -500) })
+                using (new System.Threading.Timer(_ => loop.BeginInvoke((Action)loop.Close), null, 5000, -1))
+                {
+                    EventHandler idle = (s, e) => { if (preview.PrintingSystem?.Pages.Count > 0) loop.Close(); };
+                    Application.Idle += idle;
+                    loop.ShowDialog();
+                    Application.Idle -= idle;
+                }
+                Assert.True(preview.PrintingSystem?.Pages.Count > 0);
             });
         }
 

@@ -187,9 +187,28 @@ namespace DevExpress.XtraBars
         /// <summary>Asks every container showing a link of this item to build its views again.</summary>
         protected internal void Relayout() { foreach (var l in links.ToList()) l.Owner?.Changed?.Invoke(); }
 
-        /// <summary>Brings the shown views up to date with the item's state.</summary>
+        static readonly HashSet<BarItem> unsynced = new HashSet<BarItem>();
+        static bool syncHooked;
+
+        /// <summary>Brings the shown views up to date with the item's state once the idle handlers that set it have run, so a
+        /// state that is set and set back within one pass leaves the views, and their painting, alone.</summary>
         protected internal void Sync()
         {
+            if (!syncHooked) { syncHooked = true; Application.Idle += SyncViews; }
+            unsynced.Add(this);
+        }
+
+        /// <summary>Runs as the last idle handler (it moves itself to the end each time) and shows the state of each changed item.</summary>
+        static void SyncViews(object sender, EventArgs e)
+        {
+            Application.Idle -= SyncViews;
+            Application.Idle += SyncViews;
+            foreach (var item in unsynced.ToList()) item.SyncNow();
+        }
+
+        private protected void SyncNow()
+        {
+            unsynced.Remove(this);
             views.RemoveAll(v => v.Strip.IsDisposed);
             foreach (var v in views) Apply(v.Strip, v.Kind);
         }
@@ -442,6 +461,7 @@ namespace DevExpress.XtraBars
         /// <summary>Takes the value of the shown editors into EditValue.</summary>
         internal void Post()
         {
+            SyncNow();
             foreach (var h in ShownViews.OfType<ToolStripControlHost>().Where(h => h.Tag == this).ToList())
                 EditValue = ((DevExpress.XtraEditors.BaseEdit)h.Control).EditValue;
         }
