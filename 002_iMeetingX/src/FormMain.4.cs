@@ -715,12 +715,12 @@ namespace iMeetingX
 
         private void bbiBuyLicense_ItemClick(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.vendor.example/pricing.aspx");
+            Utils.OpenDocument("https://www.vendor.example/pricing.aspx");
         }
 
         private void bbiResendLicense_ItemClick(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.vendor.example/lost_license.aspx");
+            Utils.OpenDocument("https://www.vendor.example/lost_license.aspx");
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace iMeetingX
             // Opens the agreement with the system's default handler. For a language code of "en",
             // the path is Resources\en.lproj\LicenseAgreement.pdf under the application's base
             // directory.
-            System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Resources\" + Utils.CurrentLanguageCode + ".lproj\\LicenseAgreement.pdf"));
+            Utils.OpenDocument(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Resources\" + Utils.CurrentLanguageCode + ".lproj\\LicenseAgreement.pdf"));
         }
 
         private void hlblVersionCommand_Click(object sender, EventArgs e)

@@ -267,6 +267,29 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void BuyLicenseHandsItsAddressToTheDesktopOpener()
+        {
+            // An xdg-open on the PATH that records what it is given.
+            string bin = TestApp.Temp("bin"), record = Path.Combine(bin, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + record + ".new && mv " + record + ".new " + record + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            FormMain form = TestApp.NewMainForm();
+            try
+            {
+                form.Ribbon.Manager.Items["bbiBuyLicense"].PerformClick();
+                until(() => File.Exists(record), "xdg-open");
+                Assert.Equal("https://www.vendor.example/pricing.aspx\n", File.ReadAllText(record));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void TrialRequestEndsRefused()
         {
             IMTrialLicenseManager manager = new IMTrialLicenseManager();

@@ -288,12 +288,12 @@ namespace iMeetingX.DataModel
                     if (!File.Exists(path))
                     {
                         if (_project.ExportAttachment(_uid, path, out error))
-                            openDocument(path);
+                            Utils.OpenDocument(path);
                         else
                             return false;
                     }
                     else
-                        openDocument(path);
+                        Utils.OpenDocument(path);
                 }
             }
             else
@@ -303,25 +303,12 @@ namespace iMeetingX.DataModel
                 string path = Path.Combine(Path.GetTempPath(), Path.GetFileName(this.FileName));
 
                 if (_project.ExportAttachment(_uid, path, out error))
-                    openDocument(path);
+                    Utils.OpenDocument(path);
                 else
                     return false;
             }
 
             return true;
-        }
-
-        /// <summary>
-        /// Hands the file to the desktop's document opener. Mono's shell execute runs the file itself and
-        /// never reaches xdg-open, so there xdg-open is started with the file, its backslashes made the
-        /// separators that MONO_IOMAP reads them as.
-        /// </summary>
-        private static void openDocument(string path)
-        {
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
-            else
-                Process.Start(path);
         }
 
         /// <summary>

@@ -224,7 +224,7 @@ namespace DevExpress.XtraBars.Ribbon
                 var args = new OpenLinkEventArgs(Link);
                 OpenLink?.Invoke(this, args);
                 if (!args.Handled && !string.IsNullOrEmpty(Link))
-                    try { Process.Start(Link); } catch (Exception) { }
+                    try { if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + Link + "\""); else Process.Start(Link); } catch (Exception) { }
                 RaiseClick();
             };
             return l;

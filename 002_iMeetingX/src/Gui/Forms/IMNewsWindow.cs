@@ -3,7 +3,6 @@
  * date and its title as a link that opens the item's page. Only one window is open at a time.
  */
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -64,7 +63,7 @@ namespace iMeetingX.Gui.Forms
             if (string.IsNullOrEmpty(url)) return;
             try
             {
-                Process.Start(url);
+                Utils.OpenDocument(url);
             }
             catch (Exception ex)
             {
