@@ -136,7 +136,7 @@ namespace iMeetingX.DataModel {
             string line_indentation = indentation + "  ";
 
             sb.AppendFormat("{0}<ViewSetting>\r\n", indentation);
-            sb.AppendFormat("{0}<FilterName>{1}</FilterName>\r\n", line_indentation, name);
+            sb.AppendFormat("{0}<FilterName>{1}</FilterName>\r\n", line_indentation, Utils.EncodeStringForXML(name));
             sb.AppendFormat("{0}<EntriesSortKey>{1}</EntriesSortKey>\r\n", line_indentation, this.EntriesSortKey);
             sb.AppendFormat("{0}<EntriesSortAscending>{1}</EntriesSortAscending>\r\n", line_indentation, this.EntriesSortAscending ? 1 : 0);
             sb.AppendFormat("{0}<EntriesShowWholeTitle>{1}</EntriesShowWholeTitle>\r\n", line_indentation, this.EntriesShowWholeTitle ? 1 : 0);
