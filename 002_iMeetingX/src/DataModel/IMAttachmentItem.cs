@@ -652,9 +652,9 @@ namespace iMeetingX.DataModel
         /// <summary>
         /// Writes an Attachment15 element with State and Type as integers and IncludeInMails as 1
         /// or 0. LastChange, Title, Description, FileDesc and FileExtension are written only when
-        /// set. Title and Description go into CDATA unescaped, while the other strings pass through
-        /// Utils.EncodeStringForXML. FileEmbedded, FileChanged, IsDeleted and the stored file
-        /// itself are not written.
+        /// set. Title and Description go into CDATA, split where they hold "]]>", while the other
+        /// strings pass through Utils.EncodeStringForXML. FileEmbedded, FileChanged, IsDeleted and
+        /// the stored file itself are not written.
         /// </summary>
         public override void XMLRepresentationWithIndentation(StringBuilder sb, string indentation)
         {
@@ -673,10 +673,10 @@ namespace iMeetingX.DataModel
                 sb.AppendFormat("{0}<LastChange>{1}</LastChange>\r\n", ind2, Utils.EncodeDateTimeForXML((DateTime)this._lastChange));
 
             if (!string.IsNullOrEmpty(this._title))
-                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", ind2, this._title);
+                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", ind2, this._title.Replace("]]>", "]]]]><![CDATA[>"));
 
             if (!string.IsNullOrEmpty(this._description))
-                sb.AppendFormat("{0}<Description><![CDATA[{1}]]></Description>\r\n", ind2, this._description);
+                sb.AppendFormat("{0}<Description><![CDATA[{1}]]></Description>\r\n", ind2, this._description.Replace("]]>", "]]]]><![CDATA[>"));
 
             if (!string.IsNullOrEmpty(this._fileType))
                 sb.AppendFormat("{0}<FileDesc>{1}</FileDesc>\r\n", ind2, Utils.EncodeStringForXML(this._fileType));
@@ -705,7 +705,7 @@ namespace iMeetingX.DataModel
                 else if (node.Name.Equals("ChangeCount", StringComparison.OrdinalIgnoreCase))
                     _changeCount = Utils.StringToUInt32(node.InnerText, 0);
                 else if (node.Name.Equals("Size", StringComparison.OrdinalIgnoreCase))
-                    _fileSize = Utils.StringToUInt32(node.InnerText, 0);
+                    _fileSize = (long)Utils.StringToUInt64(node.InnerText, 0);
                 else if (node.Name.Equals("IncludeInMails", StringComparison.OrdinalIgnoreCase))
                     _includeInMails = Utils.StringToBool(node.InnerText, true);
                 else if (node.Name.Equals("LastChange", StringComparison.OrdinalIgnoreCase))
