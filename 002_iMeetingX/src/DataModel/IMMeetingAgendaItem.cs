@@ -75,7 +75,7 @@ namespace iMeetingX.DataModel
             {
                 if (_start != DateTime.MinValue && _finish != DateTime.MinValue)
                 {
-                    _start = _start.Subtract(oldDelay);
+                    _start = _start.Add(_delay.Subtract(oldDelay));
                     _meeting.StartOfAgendaItemDidChange(this);
                 }
             }
@@ -243,6 +243,7 @@ namespace iMeetingX.DataModel
                     }
 
                     if(ts.Minutes > 0) {
+                        sb.Append(" ");
                         if(ts.Minutes > 1) {
                             sb.AppendFormat("{0} {1}", ts.Minutes, Utils.LocalizedString("Minutes", Utils.ITStandardStringTable));
                         } else {
