@@ -448,7 +448,7 @@ namespace iMeetingX.DataModel {
 
             if (File.Exists(path)) {
                 int i = 2;
-                string dir = Path.GetFullPath(path);
+                string dir = Path.GetDirectoryName(Path.GetFullPath(path));
                 string filename = Path.GetFileNameWithoutExtension(path);
                 string ext = Path.GetExtension(path);
                 string newPath = Path.Combine(dir, string.Format(filename + " {0}{1}", i, ext));
@@ -460,6 +460,7 @@ namespace iMeetingX.DataModel {
                         break;
                     }
                 }
+                path = newPath;
             }
             // The field separator is the current culture's list separator, so the same log can use
             // commas on one machine and semicolons on another; EncodeStringForCSV receives it so
@@ -563,14 +564,14 @@ namespace iMeetingX.DataModel {
                     // The cast to object makes AppendFormat box the ulong and print it in decimal.
                     uids.AppendFormat("{0}", (object)(participant.Uid));
                     if (hasMail) {
+                        if (mails.Length > 0) {
+                            mails.Append("; ");
+                        }
                         mails.Append(participant.Email);
                     }
                     if (participant != lastParticipant) {
                         names.Append(", "); 
                         uids.Append(", ");
-                        if (hasMail) {
-                            mails.Append("; ");
-                        }
                     }
                 }
 
@@ -900,7 +901,9 @@ namespace iMeetingX.DataModel {
                 // Value ist eine Liste von Kopien der neuen MeetingLinks
                 // Deren Reference zur Entry muss jetzt korrigiert werden ! (die müssen ja auch auf Kopie zeigen)
                 foreach (IMEntryMeetingLink link in value) {
-                    _meetings.Add(link.Meeting.Uid, new IMEntryMeetingLink(link));
+                    IMEntryMeetingLink newLink = new IMEntryMeetingLink(link);
+                    newLink.Entry = this;
+                    _meetings.Add(link.Meeting.Uid, newLink);
                 }               
             }
         }
@@ -1281,8 +1284,8 @@ namespace iMeetingX.DataModel {
         public string GetValidAttachmentFilename(string filename, IMAttachmentItem exclude) {
             int i = 1;
             string validFilename = Utils.MakeValidFilename(filename);            
-            string ext = Path.GetExtension(filename);
-            string format = Path.GetFileNameWithoutExtension(filename) + " ({0})" + ext;
+            string ext = Path.GetExtension(validFilename);
+            string format = Path.GetFileNameWithoutExtension(validFilename) + " ({0})" + ext;
             while (AttachmentWithFilename(validFilename, exclude) != null) {
                 i++;
                 validFilename = string.Format(format, i);
@@ -1296,10 +1299,10 @@ namespace iMeetingX.DataModel {
             sb.AppendFormat("{0}<MeetingEntry>\r\n", indentation);
             sb.AppendFormat("{0}<UID>{1}</UID>\r\n", subIndent, _uid);
             if (!(string.IsNullOrEmpty(_title))) {
-                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", subIndent, _title);
+                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", subIndent, _title.Replace("]]>", "]]]]><![CDATA[>"));
             }
             if (!(string.IsNullOrEmpty(_notes))) {
-                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", subIndent, _notes);
+                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", subIndent, _notes.Replace("]]>", "]]]]><![CDATA[>"));
             }
             sb.AppendFormat("{0}<Type>{1}</Type>\r\n", subIndent, (int)_type);
             sb.AppendFormat("{0}<State>{1}</State>\r\n", subIndent, (int)_state);
