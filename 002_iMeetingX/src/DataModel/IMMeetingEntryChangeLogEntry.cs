@@ -134,10 +134,10 @@ namespace iMeetingX.DataModel
                 sb.AppendFormat("{0}<Identifier>{1}</Identifier>\r\n", newIndentation, Utils.EncodeStringForXML(Identifier));
             }
             if (!String.IsNullOrEmpty(OldValue)) {
-                sb.AppendFormat("{0}<OldValue><![CDATA[{1}]]></OldValue>\r\n", newIndentation, OldValue);
+                sb.AppendFormat("{0}<OldValue><![CDATA[{1}]]></OldValue>\r\n", newIndentation, OldValue.Replace("]]>", "]]]]><![CDATA[>"));
             }
             if (!String.IsNullOrEmpty(NewValue)) {
-                sb.AppendFormat("{0}<NewValue><![CDATA[{1}]]></NewValue>\r\n", newIndentation, NewValue);
+                sb.AppendFormat("{0}<NewValue><![CDATA[{1}]]></NewValue>\r\n", newIndentation, NewValue.Replace("]]>", "]]]]><![CDATA[>"));
             }
             sb.AppendFormat("{0}</ChangeLogEntry>\r\n", indentation);
         }
