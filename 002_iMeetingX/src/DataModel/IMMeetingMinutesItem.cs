@@ -141,11 +141,11 @@ namespace iMeetingX.DataModel {
                     continue;
             }
 
-            if (this._titleIndentifier.Equals("MeetingMinutesTitleComplete", StringComparison.OrdinalIgnoreCase)) {
+            if (String.Equals(this._titleIndentifier, "MeetingMinutesTitleComplete", StringComparison.OrdinalIgnoreCase)) {
                 string formatString = Utils.LocalizedString("MeetingMinutesTitleComplete", Utils.ITStandardStringTable);
                 formatString = formatString.Replace("%@", "{0}");
 
-                this._title = String.Format(formatString, (this._titleIndex > 0) ? "1" : "");
+                this._title = String.Format(formatString, (this._titleIndex > 0) ? this._titleIndex.ToString() : "");
 
             } else {
                 string formatString = Utils.LocalizedString("MeetingMinutesTitlePartial", Utils.ITStandardStringTable);
