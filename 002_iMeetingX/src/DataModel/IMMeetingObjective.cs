@@ -76,7 +76,7 @@ namespace iMeetingX.DataModel {
             sb.AppendFormat("{0}<Objective>\r\n", indentation);
             sb.AppendFormat("{0}<Type>{1}</Type>\r\n", additional_indentation, (int)_type);
             if (!String.IsNullOrEmpty(_title))
-                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", additional_indentation, _title);
+                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", additional_indentation, _title.Replace("]]>", "]]]]><![CDATA[>"));
             sb.AppendFormat("{0}</Objective>\r\n", indentation);
         }
 
