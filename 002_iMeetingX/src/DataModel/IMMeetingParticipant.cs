@@ -171,7 +171,7 @@ namespace iMeetingX.DataModel {
             sb.AppendFormat("{0}<ParticipantUID>{1}</ParticipantUID>\r\n", additional_indentation, this._participant.Uid);
             sb.AppendFormat("{0}<State>{1}</State>\r\n", additional_indentation, (int)_state);
             if (!String.IsNullOrEmpty(this._notes)) {
-                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", additional_indentation, this._notes);
+                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", additional_indentation, this._notes.Replace("]]>", "]]]]><![CDATA[>"));
             }
             sb.AppendFormat("{0}</MeetingParticipant>\r\n", indentation);
         }
@@ -201,7 +201,7 @@ namespace iMeetingX.DataModel {
                     this._state = (IMMeetingParticipantState)Utils.StringToInt32(node.InnerText, 0);
                 } else if (node.Name.Equals("DisplayName", StringComparison.OrdinalIgnoreCase)) {
                     this._displayName = node.InnerText;
-                    if (this._meeting.State == IMMeetingState.Archived)
+                    if (this._meeting.State == IMMeetingState.Archived && this._participant != null)
                         this._participant.DisplayName = this._displayName;
                 } else if (node.Name.Equals("Notes", StringComparison.OrdinalIgnoreCase)) {
                     this._notes = node.InnerText;
