@@ -23,7 +23,7 @@ namespace iMeetingX.DataModel {
             if (String.IsNullOrWhiteSpace(title))
                 title = Utils.LocalizedString("DefaultMeetingType", Utils.ITStandardStringTable);
 
-            string nameFormat = title + " {0}";
+            string nameFormat = title.Replace("{", "{{").Replace("}", "}}") + " {0}";
             ulong nameNumber = 2;
             while (this.Project.MeetingTypeWithName(title, this) != null) {
                 title = string.Format(nameFormat, nameNumber++);
