@@ -510,7 +510,7 @@ namespace iMeetingX.DataModel
                         sb.Append(_street);
                         beenThere = true;
                     }
-                    if ((!string.IsNullOrWhiteSpace(_street)) && (!string.IsNullOrWhiteSpace(_state)) && (!string.IsNullOrWhiteSpace(_city)))
+                    if ((!string.IsNullOrWhiteSpace(_state)) && (!string.IsNullOrWhiteSpace(_city)))
                     {
                         if (beenThere)
                             sb.Append("\n");
