@@ -258,7 +258,7 @@ namespace iMeetingX.DataModel
                     if (!String.IsNullOrWhiteSpace(Lastname))
                     {
                         name = Lastname;
-                        if (!String.IsNullOrEmpty(Firstname))
+                        if (!String.IsNullOrWhiteSpace(Firstname))
                             name += " " + Firstname;
                     }
                     else if (!String.IsNullOrWhiteSpace(Firstname))
@@ -269,7 +269,7 @@ namespace iMeetingX.DataModel
                     if (!String.IsNullOrWhiteSpace(Firstname))
                     {
                         name = Firstname;
-                        if (!String.IsNullOrEmpty(Lastname))
+                        if (!String.IsNullOrWhiteSpace(Lastname))
                             name += " " + Lastname;
                     }
                     else if (!String.IsNullOrWhiteSpace(Lastname))
