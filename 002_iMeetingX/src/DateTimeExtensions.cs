@@ -9,7 +9,7 @@ namespace iMeetingX
         public static DateTime StartOfWeek(this DateTime dt, DayOfWeek? firstDayOfWeek)
         {
             DayOfWeek firstDay = firstDayOfWeek ?? CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
-            int diff = (int)firstDay - (int)dt.DayOfWeek;
+            int diff = -((7 + (int)dt.DayOfWeek - (int)firstDay) % 7);
             return dt.AddDays(diff);
         }
 
