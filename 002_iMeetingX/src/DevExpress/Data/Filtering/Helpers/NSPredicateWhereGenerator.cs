@@ -50,7 +50,7 @@ namespace DevExpress.Data.Filtering.Helpers {
                 case TypeCode.UInt64:
                     return v.ToString();
                 case TypeCode.String:
-                    return "\"" + (string) v + "\"";
+                    return "\"" + ((string) v).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
                 // Floating values use round-trip format with invariant culture, so the decimal
                 // separator never follows the machine's locale.
                 case TypeCode.Single:
@@ -117,7 +117,11 @@ namespace DevExpress.Data.Filtering.Helpers {
 
         string ICriteriaVisitor<String>.Visit(UnaryOperator theOperator) {
 
-            return NSPredicateFormatterHelper.FormatUnary(theOperator.OperatorType, Process(theOperator.Operand));
+            string operand = Process(theOperator.Operand);
+            string field;
+            if (theOperator.Operand is OperandProperty && fieldsDict.TryGetValue(operand, out field))
+                operand = field;
+            return NSPredicateFormatterHelper.FormatUnary(theOperator.OperatorType, operand);
         }
 
         string ICriteriaVisitor<String>.Visit(InOperator theOperator) {
