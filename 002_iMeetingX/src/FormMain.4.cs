@@ -169,7 +169,10 @@ namespace iMeetingX
             // The label shows a calculating text until sumFilesWorker_RunWorkerCompleted replaces
             // it with the summed size.
             lblAttachmentsInfoData.Text = Utils.LocalizedString("StorageInfoCalculating", Utils.ITStandardStringTable);
-            sumFilesWorker.RunWorkerAsync();
+            if (!sumFilesWorker.IsBusy)
+            {
+                sumFilesWorker.RunWorkerAsync();
+            }
         }
 
         /// <summary>
