@@ -455,8 +455,10 @@ namespace iMeetingX.Gui.Controls
 			Point[] points = new Point[2];
 			points[0] = new Point(e.Bounds.Right - 1, e.Bounds.Top);
 			points[1] = new Point(e.Bounds.Right - 1, e.Bounds.Bottom);
-			Pen lineStyle = new Pen(Utils.IMBorderColor);
-			e.Graphics.DrawLine(lineStyle, points[0], points[1]);
+			using (Pen lineStyle = new Pen(Utils.IMBorderColor))
+			{
+				e.Graphics.DrawLine(lineStyle, points[0], points[1]);
+			}
 
 			e.Handled = true;
 		}
