@@ -307,6 +307,7 @@ namespace iMeetingX.Gui.Controls {
         }
 
         private void bbiLeft_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Left;
             edtText.Rtf = convertTokensForDisplay(selectedText);
@@ -314,6 +315,7 @@ namespace iMeetingX.Gui.Controls {
         }
 
         private void bbiMiddle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Center;
             edtText.Rtf = convertTokensForDisplay(selectedText);
@@ -321,6 +323,7 @@ namespace iMeetingX.Gui.Controls {
         }
 
         private void bbiRight_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+            saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Right;
             edtText.Rtf = convertTokensForDisplay(selectedText);
@@ -388,6 +391,7 @@ namespace iMeetingX.Gui.Controls {
             if (_inInit) return;
             updateCommandStates();
             if (edtText.Modified) {
+                _editedTextProperty = selectedTextProperty;
                 editTimer.Enabled = true;
             }
         }
@@ -401,7 +405,7 @@ namespace iMeetingX.Gui.Controls {
             if (_inInit) return;
             string propertyName = selectedTextProperty;
             if (!string.IsNullOrEmpty(propertyName)) {
-                if (selectedText == null || !selectedText.Equals(edtText.Rtf)) {
+                if (selectedText == null || !selectedText.Equals(convertTokensForStorage(edtText.Rtf))) {
                     _currentPrintInfo.Project.ChangePrintInfoValue(_currentPrintInfo, propertyName, convertTokensForStorage(edtText.Rtf));
                     if (_currentEditType == IMHeaderFooterEditType.Header) {
                         _currentPrintInfo.Project.UndoManager.SetActionName(Utils.LocalizedString("ITUndoActionSetPrintInfoHeaderText", LOCALE_FILE));
@@ -426,6 +430,20 @@ namespace iMeetingX.Gui.Controls {
                         _currentPrintInfo.Project.UndoManager.SetActionName(Utils.LocalizedString("ITUndoActionSetPrintInfoFooterText", LOCALE_FILE));
                     }
                 }
+            }
+        }
+
+        private string _editedTextProperty;
+
+        private void saveEditedText() {
+            if (!editTimer.Enabled || string.IsNullOrEmpty(_editedTextProperty)) return;
+            editTimer.Enabled = false;
+            _currentPrintInfo.Project.ChangePrintInfoValue(_currentPrintInfo, _editedTextProperty, convertTokensForStorage(edtText.Rtf));
+            if (_currentEditType == IMHeaderFooterEditType.Header) {
+                _currentPrintInfo.Project.UndoManager.SetActionName(Utils.LocalizedString("ITUndoActionSetPrintInfoHeaderText", LOCALE_FILE));
+            }
+            else {
+                _currentPrintInfo.Project.UndoManager.SetActionName(Utils.LocalizedString("ITUndoActionSetPrintInfoFooterText", LOCALE_FILE));
             }
         }
 
@@ -560,7 +578,7 @@ namespace iMeetingX.Gui.Controls {
                 string[] fileNames = e.Data.GetData("FileName") as string[];
                 if (fileNames != null) {
                     try {
-                        _draggedImage = Image.FromFile(fileNames[0]);
+                        _draggedImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileNames[0])));
                         e.Effect = DragDropEffects.Copy;
                     }
                     catch {
