@@ -110,8 +110,10 @@ namespace iMeetingX.Gui.Controls
       int height = 122;
       _ignore = true;
 
-         foreach (var item in _checkBoxes)
+         foreach (var item in _checkBoxes) {
             Controls.Remove(item);
+            item.Dispose();
+            }
 
          _checkBoxes.Clear();
       _ignore = false;
@@ -136,7 +138,9 @@ namespace iMeetingX.Gui.Controls
         cbPlan.Checked = _filterData.PlannedMeetings;
         cbPerform.Checked = _filterData.InvitedMeetings;
         cbMinuted.Checked = _filterData.MinutedMeetings;
-        cbAllTypes.Checked = true;
+        _ignore = true;
+        cbAllTypes.Checked = (_filterData.MeetingType == null);
+        _ignore = false;
 
         var currentLocation = cbAllTypes.Location;
       currentLocation.Y += cbAllTypes.Height;
@@ -145,6 +149,7 @@ namespace iMeetingX.Gui.Controls
          var check = new DevExpress.XtraEditors.CheckEdit();
             check.Text = item.Name;
          check.Tag = item;
+         check.Checked = ((object)item == (object)_filterData.MeetingType);
          check.Location = currentLocation;
          check.Width = cbAllTypes.Width;
             check.CheckedChanged += new EventHandler(cbMeetingType_CheckedChanged);
