@@ -89,6 +89,7 @@ namespace iMeetingX.Gui.Controls
 			foreach (CheckEdit ce in _checkBoxes)
 			{
 				this.Controls.Remove(ce);
+				ce.Dispose();
 			}
 			_checkBoxes.Clear();
 			_ignore = false;
