@@ -19,12 +19,14 @@ namespace iMeetingX.Gui.Forms
 
         public static void ShowOptions(IWin32Window owner, bool showEmail = false)
         {
-            IMOptions options = new IMOptions();
-            if (showEmail)
+            using (IMOptions options = new IMOptions())
             {
-                options.ShowEmailOptions();
+                if (showEmail)
+                {
+                    options.ShowEmailOptions();
+                }
+                options.ShowDialog(owner);
             }
-            options.ShowDialog(owner);
         }
 
         public IMOptions()
