@@ -35,12 +35,13 @@ namespace System.Management
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         internal ManagementBaseObject(IEnumerable<PropertyData> props) { Properties = new PropertyDataCollection(props); }
         public PropertyDataCollection Properties { get; }
         public object this[string propertyName] => GetPropertyValue(propertyName);
         public object GetPropertyValue(string propertyName) => Properties[propertyName].Value;
+        public void Dispose() { }
     }
 
     public class ManagementObject : ManagementBaseObject

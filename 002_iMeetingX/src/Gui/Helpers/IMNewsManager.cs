@@ -51,7 +51,15 @@ namespace iMeetingX.Gui.Helpers
             _waitTimer.Tick += new EventHandler(onWaitTimerTick);
             _intervallTimer.Interval = 60000; // 1 min
             _waitTimer.Interval = 120000; // 2 mins
-            ParseFile(_newsfeedFilename);
+            try
+            {
+                ParseFile(_newsfeedFilename);
+            }
+            catch (Exception ex)
+            {
+                _items.Clear();
+                _lastError = ex.Message;
+            }
 
             if (Properties.Settings.Default.AutomaticallyCheckForNews)
             {
@@ -168,17 +176,23 @@ namespace iMeetingX.Gui.Helpers
 
             _url += "&TGOSName=WIN";
             string macAddress = "";
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(
-                 "SELECT Name, Description, MACAddress FROM Win32_NetworkAdapter WHERE AdapterTypeID=0 AND NetConnectionStatus=2");
-            foreach (ManagementObject mo in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(
+                 "SELECT Name, Description, MACAddress FROM Win32_NetworkAdapter WHERE AdapterTypeID=0 AND NetConnectionStatus=2"))
+            using (ManagementObjectCollection results = searcher.Get())
             {
-                var description = mo.Properties["Description"].Value as string;
-                if (description.Contains("Virtual") || description.Contains("Pseudo"))
+                foreach (ManagementObject mo in results)
                 {
-                    continue;
+                    using (mo)
+                    {
+                        var description = mo.Properties["Description"].Value as string;
+                        if (description.Contains("Virtual") || description.Contains("Pseudo"))
+                        {
+                            continue;
+                        }
+                        macAddress = mo.Properties["MACAddress"].Value as string;
+                        break;
+                    }
                 }
-                macAddress = mo.Properties["MACAddress"].Value as string;
-                break;
             }
             _url += "&TGMacAddress=" + Uri.EscapeDataString(macAddress ?? "");
             webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(downloadFileCompleted);
@@ -187,6 +201,7 @@ namespace iMeetingX.Gui.Helpers
 
         private void downloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            (sender as WebClient)?.Dispose();
             if (!e.Cancelled && e.Error == null)
             {
                 try
