@@ -481,6 +481,7 @@ namespace iMeetingX.Gui {
                             }
                         }
                     } catch {
+                        _entries.Clear();
                     }
                 } else {
                     // Normal search
