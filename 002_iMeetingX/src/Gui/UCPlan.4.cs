@@ -536,7 +536,7 @@ namespace iMeetingX.Gui
 				r.Width -= 6;
 				if (e.Column.AppearanceCell.TextOptions.WordWrap != DevExpress.Utils.WordWrap.NoWrap)
 				{
-					r.Height = 18;
+					r.Height = Math.Max(18, r.Height);
 				}
 				e.Cache.DrawString(e.DisplayText, e.Appearance.GetFont(), e.Appearance.GetForeBrush(e.Cache), r, e.Appearance.GetStringFormat());
 			}
