@@ -227,7 +227,7 @@ namespace iMeetingX.Gui
             var edit = sender as TimeSpanEdit;
             if (edit.SelectionStart == 3)
             {
-                int min = edit.TimeSpan.Minutes;
+                int min = (int)edit.TimeSpan.TotalMinutes;
                 int max = 24 * 60;
                 min += e.IsSpinUp ? 15 : -15;
                 if (min < 0)
@@ -325,19 +325,21 @@ namespace iMeetingX.Gui
                 }
             }
 
-            var picker = new Forms.PeoplePicker();
-            picker.MultipleSelection = true;
-            picker.Project = Project;
-
-            // Focus an anderes Control setzen, ansonsten gibt es eine Fehlermeldung,
-            // wenn ein doppelter Teilnehmer hinzugefügt werden soll.
-            gcParticipants.Focus();
-
-            if (picker.ShowDialog(FindForm()) == DialogResult.OK)
+            using (var picker = new Forms.PeoplePicker())
             {
-                if (picker.SelectedParticipants.Count > 0)
+                picker.MultipleSelection = true;
+                picker.Project = Project;
+
+                // Focus an anderes Control setzen, ansonsten gibt es eine Fehlermeldung,
+                // wenn ein doppelter Teilnehmer hinzugefügt werden soll.
+                gcParticipants.Focus();
+
+                if (picker.ShowDialog(FindForm()) == DialogResult.OK)
                 {
-                    addParticipants(picker.SelectedParticipants);
+                    if (picker.SelectedParticipants.Count > 0)
+                    {
+                        addParticipants(picker.SelectedParticipants);
+                    }
                 }
             }
         }
@@ -591,15 +593,17 @@ namespace iMeetingX.Gui
             {
                 var dataIndex = gridViewAttachments.GetDataSourceRowIndex(indexHandle);
                 var attachmentItem = _attachments[dataIndex].AttachmentItem;
-                var form = new Forms.AttachmentDetails
+                using (var form = new Forms.AttachmentDetails
                 {
                     AttachmentItem = attachmentItem
-                };
-                if (form.ShowDialog(this) == DialogResult.OK)
+                })
                 {
-                    reloadMeetingAttachments(meeting);
-                    updateLayout(true);
-                    floPanel.ScrollControlIntoView(pnlAttachments);
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                    {
+                        reloadMeetingAttachments(meeting);
+                        updateLayout(true);
+                        floPanel.ScrollControlIntoView(pnlAttachments);
+                    }
                 }
             }
         }
