@@ -84,7 +84,12 @@ namespace iMeetingX.Gui {
                     int dsIndex = view.GetDataSourceRowIndex(rowHandle);
                     if (dsIndex >= 0 && dsIndex < _objectives.Count) {
                         _currentDraggedObjectives.Add(_objectives[dsIndex]);
-                        itemRect = gridViewInfo.GetGridRowInfo(rowHandle).Bounds;
+                        GridRowInfo rowInfo = gridViewInfo.GetGridRowInfo(rowHandle);
+                        if (rowInfo == null) {
+                            itemRects.Add(new Rectangle(0, -itemRect.Height, 0, itemRect.Height));
+                            continue;
+                        }
+                        itemRect = rowInfo.Bounds;
                         itemRects.Add(itemRect);
                         if (selectionRect.Height == 0)
                             selectionRect = itemRect;
@@ -276,7 +281,12 @@ namespace iMeetingX.Gui {
                     int dsIndex = view.GetDataSourceRowIndex(rowHandle);
                     if (dsIndex >= 0 && dsIndex < _agendaItems.Count) {
                         _currentDraggedAgendaItems.Add(_agendaItems[dsIndex]);
-                        itemRect = gridViewInfo.GetGridRowInfo(rowHandle).Bounds;
+                        GridRowInfo rowInfo = gridViewInfo.GetGridRowInfo(rowHandle);
+                        if (rowInfo == null) {
+                            itemRects.Add(new Rectangle(0, -itemRect.Height, 0, itemRect.Height));
+                            continue;
+                        }
+                        itemRect = rowInfo.Bounds;
                         itemRects.Add(itemRect);
                         if (selectionRect.Height == 0)
                             selectionRect = itemRect;
