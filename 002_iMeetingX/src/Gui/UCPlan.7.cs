@@ -58,6 +58,7 @@ namespace iMeetingX.Gui
 
                     MainForm.DefaultDragDescription = null;
                     DragSourceHelper.DoDragDrop(view.GridControl, bmp, pt, DragDropEffects.Copy, new KeyValuePair<string, object>(DataFormats.FileDrop, dragFileNames.ToArray()), new KeyValuePair<string, object>(DataFormats.StringFormat, dragFileNames.ToArray()));
+                    bmp.Dispose();
                     MainForm.DefaultDragDescription = null;
 
                     _downHitInfoAttachments = null;
@@ -110,6 +111,7 @@ namespace iMeetingX.Gui
                     else
                         g.DrawImage(attachmentIcon, new Rectangle(margin, margin, iconSize, iconSize), new Rectangle(0, 0, attachmentIcon.Width, attachmentIcon.Height), GraphicsUnit.Pixel);
                 }
+                attributes.Dispose();
 
                 g.Flush();
             }
