@@ -891,8 +891,9 @@ namespace iMeetingX.Gui
 			}
 			Pen pen = new Pen(SystemColors.InactiveBorder);
 
-			e.Graphics.FillRectangle(Brushes.White, s.Bounds);
+			e.Graphics.FillRectangle(Brushes.White, s.ClientRectangle);
 			e.Graphics.DrawLine(pen, verticePoints[0], verticePoints[1]);
+			pen.Dispose();
 		}
 
 		private void panelHeader_Paint(object sender, PaintEventArgs e)
@@ -908,6 +909,7 @@ namespace iMeetingX.Gui
 			Pen pen = new Pen(SystemColors.ActiveBorder);
 
 			e.Graphics.DrawLine(pen, verticePoints[0], verticePoints[1]);
+			pen.Dispose();
 		}
 
 		private void panelControl1_Paint(object sender, PaintEventArgs e)
@@ -927,6 +929,7 @@ namespace iMeetingX.Gui
 			verticePoints[1] = new Point(width, height - 1);
 
 			e.Graphics.DrawLine(pen, verticePoints[0], verticePoints[1]);
+			pen.Dispose();
 		}
 		#endregion
 	}
