@@ -83,6 +83,10 @@ namespace iMeetingX.Gui.Views
             {
                 _itemToCheck = _gallery.Gallery.Groups[0].Items[0];
             }
+            if (_itemToCheck == null)
+            {
+                _itemToCheck = _gallery.Gallery.Groups[0].Items[0];
+            }
             _itemToCheck.Checked = true;
 
             ddbPrinter.Image = _itemToCheck.Image;
