@@ -324,8 +324,8 @@ namespace iMeetingX.Gui.Views
             }
             gallery.Gallery.Groups[0].Items.Insert(0, printerDefaultItem);
 
-            ddbPrinter.Text = printerDefaultItem.Caption.TrimStart();
-            ddbPrinter.Image = printerDefaultItem.Image;
+            ddbPrinter.Text = activeItem != null ? activeItem.Caption : printerDefaultItem.Caption.TrimStart();
+            ddbPrinter.Image = activeItem != null ? activeItem.Image : printerDefaultItem.Image;
 
             ddbPaperSize.DropDownControl = CreatePageSizeGallery(manager);
 
