@@ -380,7 +380,15 @@ namespace iMeetingX.Gui.Views
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
-                    doc.Load(MainForm.openFileDialog1.FileName);
+                    try
+                    {
+                        doc.Load(MainForm.openFileDialog1.FileName);
+                    }
+                    catch (XmlException ex)
+                    {
+                        XtraMessageBox.Show(dlgParent, ex.Message);
+                        return;
+                    }
                     IMPrintInfo settings = new IMPrintInfo(_currentPrintInfo.Project);
                     settings.LoadXMLRepresentation(doc.DocumentElement);
                     _currentPrintInfo.Project.LoadPrintInfoValues(_currentPrintInfo, settings);
