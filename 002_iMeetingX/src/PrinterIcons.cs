@@ -70,12 +70,19 @@ namespace iMeetingX
                                             (uint)Marshal.SizeOf(sh),
                                             Shell32.SHGFI.Icon | Shell32.SHGFI.PIDL | Shell32.SHGFI.AddOverlays);
 
-                                        var icon = Icon.FromHandle(sh.hIcon).Clone() as Icon;
+                                        Shell32.ILFree(fullpath);
 
-                                        Shell32.DestroyIcon(sh.hIcon);
+                                        if (sh.hIcon != IntPtr.Zero)
+                                        {
+                                            var icon = Icon.FromHandle(sh.hIcon).Clone() as Icon;
 
-                                        result.Add(printerName, icon);
+                                            Shell32.DestroyIcon(sh.hIcon);
+
+                                            result.Add(printerName, icon);
+                                        }
                                     }
+
+                                    Shell32.ILFree(printer[0]);
                                 }
                             }
                             finally
