@@ -73,6 +73,8 @@ namespace iMeetingX.Reports
 				s = TextRenderer.MeasureText(this.lblTitle.Text, f, s, flags);
 				while (s.Width > realWidth)
 				{
+					if (f != this.lblTitle.Font)
+						f.Dispose();
 					f = new Font(this.lblTitle.Font.FontFamily.Name, --maxFontSize, this.lblTitle.Font.Style);
 					s = TextRenderer.MeasureText(this.lblTitle.Text, f, s, flags);
 				}
