@@ -146,6 +146,7 @@ namespace iMeetingX.Smtp
                 _lastSMTPErrorCode = mailman.LastSmtpStatus;
                 _lastError = mailman.LastErrorText;
                 _statusString = StateStringForError(_lastError);
+                mailman.CloseSmtpConnection();
                 mailman = null;
                 return false;
             }
