@@ -52,11 +52,12 @@ namespace Chilkat
             return true;
         }
 
-        public bool AddFileAttachment(string path)
+        /// <summary>Returns the content type the file is sent with, or null when it cannot be read.</summary>
+        public string AddFileAttachment(string path)
         {
-            if (!File.Exists(path)) { LastErrorText = "AddFileAttachment:\r\n  File not found: " + path + "\r\n  Failed.\r\n"; return false; }
+            if (!File.Exists(path)) { LastErrorText = "AddFileAttachment:\r\n  File not found: " + path + "\r\n  Failed.\r\n"; return null; }
             Attachments.Add(path);
-            return true;
+            return System.Net.Mime.MediaTypeNames.Application.Octet;
         }
     }
 

@@ -159,20 +159,31 @@ namespace iMeetingX.Smtp {
                 _lastSMTPErrorCode = 0;
                 _lastError = email.LastErrorText;
                 _state = IMMailMessageState.Error;
+                mailman.CloseSmtpConnection();
                 mailman = null;
                 email = null;
                 return false;
             }
 
             if(_task.Attachments != null)
-                foreach(var attachment in _task.Attachments)
-                    email.AddFileAttachment(attachment);
+                foreach(var attachment in _task.Attachments) {
+                    if(email.AddFileAttachment(attachment) == null) {
+                        _lastSMTPErrorCode = 0;
+                        _lastError = email.LastErrorText;
+                        _state = IMMailMessageState.Error;
+                        mailman.CloseSmtpConnection();
+                        mailman = null;
+                        email = null;
+                        return false;
+                    }
+                }
 
             success = mailman.SendEmail(email);
             if(!success) {
                 _lastSMTPErrorCode = mailman.LastSmtpStatus;
                 _lastError = mailman.LastErrorText;
                 _state = IMMailMessageState.Error;
+                mailman.CloseSmtpConnection();
                 mailman = null;
                 email = null;
                 return false;
