@@ -54,6 +54,7 @@ namespace iMeetingX
                 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF
             };
 
+            if (c > 255) return false;
             return IS_BIT_SET(GSSpecialCharacters[c / 8], c % 8);
         }
 
@@ -220,8 +221,8 @@ namespace iMeetingX
                             // A character that cannot continue a numeric escape ends it and is
                             // read again as plain text, so \12 followed by a quote still finds the
                             // closing quote.
-                            pld.pos--;
                             state = 0;
+                            continue;
                         }
                     }
                     else
@@ -479,12 +480,12 @@ namespace iMeetingX
                         dictionary = null;
                         break;
                     }
-                    // A key followed by ';' gets an empty value; Add throws on a key already
-                    // present, whereas the key = value path replaces an earlier value.
+                    // A key followed by ';' gets an empty value; like the key = value path, it
+                    // replaces an earlier value.
                     if (pld.content[pld.pos] == ';')
                     {
                         pld.pos++;
-                        dictionary.Add(key, "");
+                        dictionary[key] = "";
                     }
                     else if (pld.content[pld.pos] == '=')
                     {
