@@ -299,7 +299,17 @@ namespace iMeetingX.Tasks
         }
         public override void RunTask()
         {
+            if (State == IMTaskState.InProgress)
+            {
+                return;
+            }
+            LastError = null;
             initSmtpClient();
+            if (LastError != null)
+            {
+                reportDidFinish();
+                return;
+            }
             base.RunTask();
         }
 
@@ -371,6 +381,7 @@ namespace iMeetingX.Tasks
     {
         private AsyncOperation _asyncOperation;
         CancellationTokenSource _tokenSource2;
+        private readonly object _tokenLock = new object();
         IMFeedbackType _feedbackType;
 
         public string Message;
@@ -417,9 +428,12 @@ namespace iMeetingX.Tasks
             if (State == IMTaskState.InProgress)
             {
                 ShouldCancel = true;
-                if (_tokenSource2 != null)
+                lock (_tokenLock)
                 {
-                    _tokenSource2.Cancel();
+                    if (_tokenSource2 != null)
+                    {
+                        _tokenSource2.Cancel();
+                    }
                 }
             }
             else
@@ -445,17 +459,19 @@ namespace iMeetingX.Tasks
             postValues.Add("TGAppIdentifier", "example.imeetingx");
             postValues.Add("TGOSName", "WIN");
             string mac = "";
-            ManagementObjectSearcher Searcher = new ManagementObjectSearcher("SELECT Name, Description, MACAddress FROM Win32_NetworkAdapter WHERE AdapterTypeID=0 AND NetConnectionStatus=2");
-            ManagementObjectCollection Results = Searcher.Get();
-            foreach (ManagementObject Result in Results)
+            using (ManagementObjectSearcher Searcher = new ManagementObjectSearcher("SELECT Name, Description, MACAddress FROM Win32_NetworkAdapter WHERE AdapterTypeID=0 AND NetConnectionStatus=2"))
+            using (ManagementObjectCollection Results = Searcher.Get())
             {
-                string descr = Result.Properties["Description"].Value as string;
-                if (descr.Contains("Virtual") || descr.Contains("Pseudo"))
+                foreach (ManagementObject Result in Results)
                 {
-                    continue;
+                    string descr = Result.Properties["Description"].Value as string;
+                    if (descr.Contains("Virtual") || descr.Contains("Pseudo"))
+                    {
+                        continue;
+                    }
+                    mac = Result.Properties["MACAddress"].Value as string;
+                    break;
                 }
-                mac = Result.Properties["MACAddress"].Value as string;
-                break;
             }
             postValues.Add("TGMacAddress", mac);
             postValues.Add("TGFeedbackType", ((int)_feedbackType + 1).ToString());
@@ -496,10 +512,13 @@ namespace iMeetingX.Tasks
 
         private void uploadCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (_tokenSource2 != null)
+            lock (_tokenLock)
             {
-                _tokenSource2.Dispose();
-                _tokenSource2 = null;
+                if (_tokenSource2 != null)
+                {
+                    _tokenSource2.Dispose();
+                    _tokenSource2 = null;
+                }
             }
             if (e.Error != null)
             {
@@ -597,21 +616,23 @@ namespace iMeetingX.Tasks
                     re.Position = 0;
                     request.ContentLength = re.Length;
 
-                    Stream rs = request.GetRequestStream();
-                    var totalLength = re.Length;
-                    buffer = new byte[65536];
-                    long copiedBytes = 0;
-                    int cur;
-                    while ((cur = re.Read(buffer, 0, buffer.Length)) > 0)
+                    using (Stream rs = request.GetRequestStream())
                     {
-                        rs.Write(buffer, 0, cur);
-                        copiedBytes += cur;
-                        ProgressChangedEventArgs progArgs = new ProgressChangedEventArgs(Convert.ToInt32(100 * copiedBytes / totalLength), null);
-                        onUploadProgressChanged?.Invoke(this, progArgs);
-
-                        if (ct.IsCancellationRequested)
+                        var totalLength = re.Length;
+                        buffer = new byte[65536];
+                        long copiedBytes = 0;
+                        int cur;
+                        while ((cur = re.Read(buffer, 0, buffer.Length)) > 0)
                         {
-                            ct.ThrowIfCancellationRequested();
+                            rs.Write(buffer, 0, cur);
+                            copiedBytes += cur;
+                            ProgressChangedEventArgs progArgs = new ProgressChangedEventArgs(Convert.ToInt32(100 * copiedBytes / totalLength), null);
+                            onUploadProgressChanged?.Invoke(this, progArgs);
+
+                            if (ct.IsCancellationRequested)
+                            {
+                                ct.ThrowIfCancellationRequested();
+                            }
                         }
                     }
 
@@ -628,6 +649,10 @@ namespace iMeetingX.Tasks
                         }
                     }
 
+                } catch (OperationCanceledException)
+                {
+                    AsyncCompletedEventArgs cancelledArgs = new AsyncCompletedEventArgs(null, true, null);
+                    onUploadCompleted?.Invoke(this, cancelledArgs);
                 } catch (Exception e)
                 {
                     AsyncCompletedEventArgs completedArgs = new AsyncCompletedEventArgs(e, false, null);
