@@ -1572,9 +1572,9 @@ namespace iMeetingX.DataModel
 			if (!String.IsNullOrEmpty(this._name))
 				sb.AppendFormat("{0}<Name>{1}</Name>\r\n", lindentation, Utils.EncodeStringForXML(this._name));
 			if (!String.IsNullOrEmpty(this._location))
-				sb.AppendFormat("{0}<Location><![CDATA[{1}]]></Location>\r\n", lindentation, this._location);
+				sb.AppendFormat("{0}<Location><![CDATA[{1}]]></Location>\r\n", lindentation, this._location.Replace("]]>", "]]]]><![CDATA[>"));
 			if (!String.IsNullOrEmpty(this._agendaNotes))
-				sb.AppendFormat("{0}<AgendaNotes><![CDATA[{1}]]></AgendaNotes>\r\n", lindentation, this._agendaNotes);
+				sb.AppendFormat("{0}<AgendaNotes><![CDATA[{1}]]></AgendaNotes>\r\n", lindentation, this._agendaNotes.Replace("]]>", "]]]]><![CDATA[>"));
 			if (this._start != DateTime.MinValue)
 				sb.AppendFormat("{0}<Start>{1}</Start>\r\n", lindentation, Utils.EncodeDateTimeForXML(this._start));
 			if (this._finish != DateTime.MinValue)

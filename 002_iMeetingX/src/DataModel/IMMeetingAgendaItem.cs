@@ -289,10 +289,10 @@ namespace iMeetingX.DataModel
             sb.AppendFormat("{0}<AgendaItem>\r\n", indentation);
             sb.AppendFormat("{0}<UID>{1}</UID>\r\n", newIndentation, _uid);
             if (!String.IsNullOrEmpty(_title)) {
-                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", newIndentation, _title);
+                sb.AppendFormat("{0}<Title><![CDATA[{1}]]></Title>\r\n", newIndentation, _title.Replace("]]>", "]]]]><![CDATA[>"));
             }
             if (!String.IsNullOrEmpty(_notes)) {
-                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", newIndentation, _notes);
+                sb.AppendFormat("{0}<Notes><![CDATA[{1}]]></Notes>\r\n", newIndentation, _notes.Replace("]]>", "]]]]><![CDATA[>"));
             }
             sb.AppendFormat("{0}<Delay>{1}</Delay>\r\n", newIndentation, _delay.TotalSeconds);
             if (_start != DateTime.MinValue) {
