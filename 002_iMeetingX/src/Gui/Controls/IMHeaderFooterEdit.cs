@@ -310,7 +310,7 @@ namespace iMeetingX.Gui.Controls {
             saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Left;
-            edtText.Rtf = convertTokensForDisplay(selectedText);
+            edtText.Rtf = convertTokensForDisplay(selectedText) ?? "";
             updateCommandStates();
         }
 
@@ -318,7 +318,7 @@ namespace iMeetingX.Gui.Controls {
             saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Center;
-            edtText.Rtf = convertTokensForDisplay(selectedText);
+            edtText.Rtf = convertTokensForDisplay(selectedText) ?? "";
             updateCommandStates();
         }
 
@@ -326,7 +326,7 @@ namespace iMeetingX.Gui.Controls {
             saveEditedText();
             tcHeaderFooter.SelectedTabPageIndex = 1;
             edtText.SelectionAlignment = HorizontalAlignment.Right;
-            edtText.Rtf = convertTokensForDisplay(selectedText);
+            edtText.Rtf = convertTokensForDisplay(selectedText) ?? "";
             updateCommandStates();
         }
 
