@@ -132,6 +132,21 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void HeaderTextIsKeptWhenAnotherColumnIsPickedAtOnce() => Run(form =>
+        {
+            form.EditReport("IMReportInvitation");
+            UCDocuments docs = F<UCDocuments>(form, "ucDocuments1");
+            Pick(docs, "ddbHeader", i => Equals(i.Tag, (int)IMPageHeaderFooterTypes.ThreeColumn) || Equals(i.Tag, IMPageHeaderFooterTypes.ThreeColumn));
+            F<BarButtonItem>(docs, "bbiEditHeader").PerformClick();
+            IMHeaderFooterEdit editor = F<IMHeaderFooterEdit>(docs, "imHeaderFooterEdit1");
+            RichTextBox box = F<RichTextBox>(editor, "edtText");
+            box.Modified = true;
+            box.SelectedText = "Left part"; // as typed
+            F<BarCheckItem>(editor, "bbiMiddle").PerformClick(); // before the edit timer stores the text
+            Assert.Contains("Left part", docs.CurrentPrintInfo.HeaderLeftText);
+        });
+
+        [Fact]
         public void DocumentsSettingReachesReportAndSurvivesSaveAndReload()
         {
             string path = TestApp.Temp(".imxd"), error;

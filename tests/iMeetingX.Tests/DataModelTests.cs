@@ -67,6 +67,7 @@ namespace iMeetingX.Tests
             IMMeeting meeting = addMeeting(project, "Kickoff", "Budget");
             project.MeetingAddParticipant(meeting, new IMMeetingParticipant(meeting) { Participant = ann });
             IMMeetingEntry entry = addEntry(project, "Order parts", meeting);
+            entry.Notes = "Only if a[b[0]]> 0";
             string file = temp("notes.txt");
             File.WriteAllText(file, "attached bytes");
             IMAttachmentItem attachment = new IMAttachmentItem(entry) { Uid = project.NextAttachmentId };
@@ -84,6 +85,7 @@ namespace iMeetingX.Tests
             Assert.Equal("Ann", kickoff.Participants.Single().Participant.FirstName);
             Assert.Equal("Budget", kickoff.AgendaItems.Single().Title);
             IMMeetingEntry loadedEntry = loaded.Entries.Values.Single();
+            Assert.Equal("Only if a[b[0]]> 0", loadedEntry.Notes);
             Assert.Same(kickoff, loadedEntry.MeetingLinks.Single().Meeting);
             string copy = temp("copy.txt");
             Assert.True(loaded.ExportAttachment(loadedEntry.Attachments.Single().Uid, copy, out error), error);
@@ -139,6 +141,18 @@ namespace iMeetingX.Tests
             string path = temp(".csv");
             entry.SaveChangeLog(path);
             Assert.Contains(File.ReadAllLines(path), line => line.EndsWith("Draft" + System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator + "Final"));
+            File.WriteAllText(path, "kept");
+            entry.SaveChangeLog(path); // the file is there: the log goes beside it
+            Assert.Equal("kept", File.ReadAllText(path));
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + " 2.csv")));
+        }
+
+        [Fact]
+        public void WeekOfASundayEndsThatSundayWhenWeeksStartOnMonday()
+        {
+            DateTime sunday = new DateTime(2026, 12, 20);
+            Assert.Equal(new DateTime(2026, 12, 14), sunday.StartOfWeek(DayOfWeek.Monday));
+            Assert.Equal(sunday, sunday.EndOfWeek(DayOfWeek.Monday));
         }
 
         [Fact]
