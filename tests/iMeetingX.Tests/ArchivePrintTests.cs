@@ -46,7 +46,7 @@ namespace iMeetingX.Tests
         private static void Pick(object view, string button, Func<GalleryItem, bool> item) =>
             ((GalleryDropDown)F<DropDownButton>(view, button).DropDownControl).Gallery.Groups[0].Items.First(item).Checked = true;
 
-        // ---- Archive (issue 11) ----
+        // ---- Archive ----
 
         private static IMMeetingEntry AddEntry(IMProject p, IMMeeting m, string title, string notes, IMMeetingEntryState state)
         {
@@ -112,7 +112,7 @@ namespace iMeetingX.Tests
             Assert.Empty(F<List<IMMeeting>>(archive, "_meetings"));
         });
 
-        // ---- Documents and Print (issue 12) ----
+        // ---- Documents and Print ----
 
         /// <summary>Sets the invitation to landscape with a one-column header (or footer) reading <paramref name="text"/> in the Documents page.</summary>
         private static IMPrintInfo EditInvitation(FormMain form, string text, string part = "Header")

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace iMeetingX.Tests
 {
-    /// <summary>Issues 5 and 13: mail and feedback tasks, the activities viewer, options, news, licence and trial.</summary>
+    /// <summary>Mail and feedback tasks, the activities viewer, options, news, licence and trial.</summary>
     public class TasksAndOptionsTests : IDisposable
     {
         private static readonly Backoffice.Server office = new Backoffice.Server();
