@@ -561,8 +561,7 @@ namespace iMeetingX.DataModel {
                 foreach (IMParticipant participant in _excludedParticipants) {
                     hasMail = !(string.IsNullOrEmpty(participant.Email));
                     names.Append(participant.DisplayName);
-                    // The cast to object makes AppendFormat box the ulong and print it in decimal.
-                    uids.AppendFormat("{0}", (object)(participant.Uid));
+                    uids.AppendFormat("{0}", participant.Uid);
                     if (hasMail) {
                         if (mails.Length > 0) {
                             mails.Append("; ");

@@ -81,7 +81,7 @@ namespace iMeetingX.DataModel
 
                 // The filter is written as a predicate format string
                 string predicateFormat = NSPredicateWhereGenerator.Parse(CriteriaOperator.Parse(_filterString, out ov));
-                sb.AppendFormat("{0}<Predicate>{1}</Predicate>\r\n", newIndentation, Utils.EncodeStringForXML((string)predicateFormat));
+                sb.AppendFormat("{0}<Predicate>{1}</Predicate>\r\n", newIndentation, Utils.EncodeStringForXML(predicateFormat));
             }
 
             if (_customViewSettings != null) {

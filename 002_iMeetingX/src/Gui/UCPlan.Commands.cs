@@ -232,7 +232,7 @@ namespace iMeetingX.Gui
                 min += e.IsSpinUp ? 15 : -15;
                 if (min < 0)
                     min = max + min;
-                else if (min >= 24 * 60)
+                else if (min >= max)
                     min -= max;
                 edit.TimeSpan = new TimeSpan(0, min, 0);
                 edit.SelectionStart = 3;

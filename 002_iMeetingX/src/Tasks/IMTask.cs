@@ -250,7 +250,6 @@ namespace iMeetingX.Tasks
         public IMSendMailTask(string title, string from, string[] to, string subject, string body, string[] attachments) : base(title)
         {
             Title = title;
-            Title = title;
             From = from;
             Recipients = String.Join(",", to);
             Subject = subject;
