@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using iMeetingX.Tasks;
 
 namespace iMeetingX.Smtp {
@@ -154,7 +155,8 @@ namespace iMeetingX.Smtp {
             else
                 email.SetHtmlBody(_task.HTMLBody);
 
-            var added = email.AddMultipleTo(_task.Recipients);
+            var added = email.AddMultipleTo(_task.Recipients)
+                && (_task.Attachments == null || _task.Attachments.All(attachment => email.AddFileAttachment(attachment) != null));
             if(!added) {
                 _lastSMTPErrorCode = 0;
                 _lastError = email.LastErrorText;
@@ -164,19 +166,6 @@ namespace iMeetingX.Smtp {
                 email = null;
                 return false;
             }
-
-            if(_task.Attachments != null)
-                foreach(var attachment in _task.Attachments) {
-                    if(email.AddFileAttachment(attachment) == null) {
-                        _lastSMTPErrorCode = 0;
-                        _lastError = email.LastErrorText;
-                        _state = IMMailMessageState.Error;
-                        mailman.CloseSmtpConnection();
-                        mailman = null;
-                        email = null;
-                        return false;
-                    }
-                }
 
             success = mailman.SendEmail(email);
             if(!success) {
