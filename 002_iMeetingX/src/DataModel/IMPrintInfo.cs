@@ -111,7 +111,7 @@ namespace iMeetingX.DataModel
         }
 
         private static PageSettings defaultPageSettings = new PageSettings();
-        private static PaperSize defaultPaperSize = defaultPageSettings.PaperSize;
+        private static PaperSize defaultPaperSize = new PrinterSettings().IsValid ? defaultPageSettings.PaperSize : null;
 
         private const string LOCALE_FILE = "IMPrintPreviewViewStrings";
         private const string DOCUMENTS_FILE = "IMMeetingDocsStrings";
@@ -684,7 +684,7 @@ namespace iMeetingX.DataModel
         {
             get
             {
-                return new Size((int)(_paperSize.Width / Utils.PointsPerCm * 10.0), (int)(_paperSize.Height / Utils.PointsPerCm * 10.0));
+                return new Size((int)(_paperSize.Width * Utils.mmPerInch / 100.0), (int)(_paperSize.Height * Utils.mmPerInch / 100.0));
             }
         }
 
@@ -692,7 +692,7 @@ namespace iMeetingX.DataModel
         {
             get
             {
-                return new Size((int)(_paperSize.Width / 10.0), (int)(_paperSize.Height / 10.0));
+                return new Size((int)(_paperSize.Width / 100.0), (int)(_paperSize.Height / 100.0));
             }
         }
 
@@ -2120,10 +2120,8 @@ namespace iMeetingX.DataModel
                 {
                     try
                     {
-                        using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(node.InnerText)))
-                        {
-                            _headerImage = Image.FromStream(stream);
-                        }
+                        // The image reads from its stream for as long as it lives, so the stream stays open.
+                        _headerImage = Image.FromStream(new MemoryStream(Convert.FromBase64String(node.InnerText)));
                     }
                     catch
                     {
@@ -2134,10 +2132,7 @@ namespace iMeetingX.DataModel
                 {
                     try
                     {
-                        using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(node.InnerText)))
-                        {
-                            _footerImage = Image.FromStream(stream);
-                        }
+                        _footerImage = Image.FromStream(new MemoryStream(Convert.FromBase64String(node.InnerText)));
                     }
                     catch
                     {

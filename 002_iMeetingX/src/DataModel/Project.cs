@@ -2032,30 +2032,25 @@ namespace iMeetingX.DataModel
 					LoadXMLRepresentation(xmlDoc.DocumentElement);
 
 					// PrintInfos
+					// An image reads from its stream for as long as it lives, so these streams stay open.
 					foreach (IMPrintInfo item in _reportConfigs.Values)
 					{
 						byte[] data = ssf.GetDataForPicture(item.HeaderImageFilename);
 						if (data != null)
 						{
-							using (MemoryStream ms = new MemoryStream(data))
+							Image image = Image.FromStream(new MemoryStream(data));
+							if (image != null)
 							{
-								Image image = Image.FromStream(ms);
-								if (image != null)
-								{
-									item.HeaderImage = image;
-								}
+								item.HeaderImage = image;
 							}
 						}
 						data = ssf.GetDataForPicture(item.FooterImageFilename);
 						if (data != null)
 						{
-							using (MemoryStream ms = new MemoryStream(data))
+							Image image = Image.FromStream(new MemoryStream(data));
+							if (image != null)
 							{
-								Image image = Image.FromStream(ms);
-								if (image != null)
-								{
-									item.FooterImage = image;
-								}
+								item.FooterImage = image;
 							}
 						}
 					}
@@ -2086,13 +2081,10 @@ namespace iMeetingX.DataModel
 
 				foreach (String ext in _fileIconUids)
 				{
-					using (MemoryStream ms = new MemoryStream(ssf.GetDataForFileIcon(ext)))
+					Image image = Image.FromStream(new MemoryStream(ssf.GetDataForFileIcon(ext)));
+					if (image != null)
 					{
-						Image image = Image.FromStream(ms);
-						if (image != null)
-						{
-							_fileIcons.Add(ext, image);
-						}
+						_fileIcons.Add(ext, image);
 					}
 				}
 				UInt64 highestUid;
@@ -2119,13 +2111,10 @@ namespace iMeetingX.DataModel
 								byte[] data = ssf.GetDataForPicture(item.FileName);
 								if (data != null)
 								{
-									using (MemoryStream ms = new MemoryStream(data))
+									Image image = Image.FromStream(new MemoryStream(data));
+									if (image != null)
 									{
-										Image image = Image.FromStream(ms);
-										if (image != null)
-										{
-											item.Image = image;
-										}
+										item.Image = image;
 									}
 								}
 							}
