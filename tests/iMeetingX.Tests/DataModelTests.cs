@@ -121,6 +121,32 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void ClearedAgendaDelayKeepsTheNextDelayAndIsUndoneAndRedone()
+        {
+            IMProject project = new IMProject();
+            IMMeeting meeting = addMeeting(project, "Kickoff", "Opening");
+            foreach (int delay in new[] { 10, 15 })
+            {
+                IMMeetingAgendaItem item = new IMMeetingAgendaItem(meeting) { Title = "Item" };
+                item.Start = item.Finish = meeting.AgendaItems.Last().Finish; // as the agenda item dialog adds one
+                project.MeetingAddAgendaItem(meeting, item);
+                project.ChangeAgendaItem(item, "Finish", item.Start.AddMinutes(30));
+                project.ChangeAgendaItem(item, "Delay", TimeSpan.FromMinutes(delay));
+            }
+            IMMeetingAgendaItem second = meeting.AgendaItems[1], third = meeting.AgendaItems[2];
+            DateTime thirdStart = third.Start;
+            project.ChangeAgendaItem(second, "Delay", null); // as the agenda's clear-delay command does
+            Assert.Equal(meeting.AgendaItems[0].Finish, second.Start);
+            Assert.Equal(second.Finish.AddMinutes(15), third.Start);
+            project.UndoManager.Undo();
+            Assert.Equal(TimeSpan.FromMinutes(10), second.Delay);
+            Assert.Equal(thirdStart, third.Start);
+            project.UndoManager.Redo();
+            Assert.Equal(TimeSpan.Zero, second.Delay);
+            Assert.Equal(second.Finish.AddMinutes(15), third.Start);
+        }
+
+        [Fact]
         public void EntriesExportToCsv()
         {
             IMProject project = new IMProject();

@@ -372,7 +372,7 @@ namespace iMeetingX.DataModel
 				ai = this._agendaItems[ix];
 				duration = ai.Duration;
 				delay = ai.Delay;
-				if (inserted.Ticks > 0)
+				if (delay.Ticks > 0)
 					thisDate = thisDate.Add(delay);
 				ai.Start = thisDate;
 				ai.Finish = thisDate.Add(duration);

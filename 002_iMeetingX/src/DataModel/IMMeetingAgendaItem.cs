@@ -270,11 +270,13 @@ namespace iMeetingX.DataModel
             }
         }
 
+        // A date change moves the items around this one too, so the meeting's times are kept.
         public object UndoValuesForDateChange
         {
-            get { return null; }
+            get { return _meeting.UndoValuesForDateChange; }
             set
             {
+                _meeting.UndoValuesForDateChange = value;
             }
         }
 

@@ -4654,7 +4654,7 @@ namespace iMeetingX.DataModel
 			}
             else if (key.Equals("start", StringComparison.OrdinalIgnoreCase) || key.Equals("finish", StringComparison.OrdinalIgnoreCase) || key.Equals("delay", StringComparison.OrdinalIgnoreCase))
             {
-                _undoManager.RegisterUndoAction(this, (prItem, undoKey, undoVal) => _undoMeetingAgendaChange(prItem, undoKey, undoVal), meeting, key, meetingAgenda.UndoValuesForDateChange);
+                _undoManager.RegisterUndoAction(this, (prItem, undoKey, undoVal) => _undoMeetingAgendaChange(prItem, undoKey, undoVal), meetingAgenda, key, meetingAgenda.UndoValuesForDateChange);
                 meetingAgenda.UndoValuesForDateChange = value;
                 meeting.Changed = true;
 				if (!_disableNotify)
