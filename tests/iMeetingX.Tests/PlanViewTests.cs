@@ -176,9 +176,13 @@ namespace iMeetingX.Tests
             {
                 IMMeeting meeting = AddMeeting(form, plan, "Review");
                 form.CurrentProject.ChangeMeeting(meeting, "Location", "Hall");
+                form.CurrentProject.MakeInvitation(meeting);
                 Click(plan, "bbiMeetingSaveAsTemplate");
                 IMMeeting template = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Template && m.Location == "Hall");
                 Assert.NotEqual(meeting.Uid, template.Uid);
+                Assert.Empty(template.Attachments); // the template drops its own copy of the invitation, not the meeting's
+                Assert.Contains(meeting.LastInvitation, meeting.Attachments);
+                Assert.True(form.CurrentProject.Attachments.ContainsKey(meeting.LastInvitation.Uid));
                 Select(plan, "gridViewTemplates", row => row == template);
                 Click(plan, "bbiTemplateCreateMeeting");
                 IMMeeting made = form.CurrentProject.Meetings.Values.Single(m => m.State == IMMeetingState.Active && m != meeting);

@@ -150,12 +150,16 @@ namespace iMeetingX.DataModel
 				this._agendaItems.Add(amai);
 			}
 			foreach (IMAttachmentItem a in meeting.Attachments) {
-				a.MakeCopy(this);
-				this._attachments.Add(a);
+				IMAttachmentItem copy = a.MakeCopy(this);
+				if (copy == null)
+					continue;
+				this._attachments.Add(copy);
+				if (!this._project.Attachments.ContainsKey(copy.Uid))
+					this._project.Attachments.Add(copy.Uid, copy);
 				if (a == meeting.LastInvitation)
-					this._lastInvitation = a;
+					this._lastInvitation = copy;
 				if (a == meeting.LastMeetingMinute)
-					this._lastMeetingMinutes = a;
+					this._lastMeetingMinutes = copy;
 			}
 			this._changed = true;
 		}
