@@ -268,6 +268,7 @@ namespace iMeetingX.Tests
                 WhenFile(copy);
                 Click(plan, "bbiAttachmentSaveAs");
                 Assert.Equal(bytes, File.ReadAllBytes(copy));
+                Assert.True(meeting.Attachments.Single().SaveFile(copy, out string error), error); // a second save over the same file
             });
         }
 

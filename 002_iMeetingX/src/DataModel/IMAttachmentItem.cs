@@ -313,8 +313,8 @@ namespace iMeetingX.DataModel
 
         /// <summary>
         /// Returns false with an empty error for a Regular item that is not embedded. File.Copy
-        /// here does not overwrite, so an existing target throws an IOException that reaches the
-        /// caller. Project exports report failure through the return value instead.
+        /// here overwrites an existing target, as a second save to the same path or a confirmed
+        /// overwrite in a save dialog asks. Project exports report failure through the return value.
         /// </summary>
         public virtual bool SaveFile(string path, out string error)
         {
@@ -333,7 +333,7 @@ namespace iMeetingX.DataModel
                         if (!Directory.Exists(dir))
                             Directory.CreateDirectory(dir);
 
-                        File.Copy(imPath, path);
+                        File.Copy(imPath, path, true);
 
                         return true;
                     }
