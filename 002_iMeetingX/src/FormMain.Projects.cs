@@ -807,10 +807,16 @@ namespace iMeetingX {
 					windowsToClose.Add(mainForm);
 			}
 			foreach (FormMain form in windowsToClose) {
+				// The closed window's view and the window itself let go of the projects, so that only
+				// this window answers their changes and undos.
+				form.CurrentView.WillHide(form);
+				form.CurrentView.DidHide(form);
 				foreach (IMProject project in form.Projects) {
 					// Each moved project is appended here as a new tab page, keeping _projects and
 					// the tabs in step.
 					_projects.Add(project);
+					project.ProjectPropsDidChanged -= new IMEventHandler(form.onProjectPropsDidChange);
+					project.BeforeUndo -= new IMUndoEventHandler(form.onProjectBeforeUndo);
 					project.ProjectPropsDidChanged += new IMEventHandler(onProjectPropsDidChange);
 					project.BeforeUndo += new IMUndoEventHandler(onProjectBeforeUndo);
 					this.tcFiles.TabPages.Add(project.Name);

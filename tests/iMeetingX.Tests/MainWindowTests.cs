@@ -146,6 +146,29 @@ namespace iMeetingX.Tests
         }
 
         [Fact]
+        public void ProjectOfACollectedWindowIsChangedAndUndoneInThisWindow()
+        {
+            FormMain form = TestApp.NewMainForm(), other = TestApp.NewMainForm();
+            try
+            {
+                IMMeeting meeting = addMeeting(other);
+                string name = meeting.Name;
+                other.CurrentProject.ChangeMeeting(meeting, "Name", "Budget review");
+                click(form, "bbiCollectWindows");
+                Assert.True(other.IsDisposed);
+                Assert.Equal(2, form.Projects.Count);
+                tabs(form).SelectedTabPageIndex = 1;
+                form.CurrentProject.ChangeMeeting(meeting, "Name", "Budget");
+                form.Projects[1].UndoManager.Undo();
+                Assert.Equal("Budget review", meeting.Name);
+            }
+            finally
+            {
+                close(form);
+            }
+        }
+
+        [Fact]
         public void MainWindowShowsOneTabAndSwitchesToEachView()
         {
             FormMain form = TestApp.NewMainForm();
