@@ -224,6 +224,14 @@ namespace iMeetingX.Tests
         public void PrintingInvitationToPdfPrinterWritesFile() => RunPrint((form, print, m) => Print(print));
 
         [Fact]
+        public void PrinterNoLongerInstalledGivesWayToTheDefault() => Run(form =>
+        {
+            AddMeeting(form);
+            form.CurrentProject.PrintInfoForReport("IMReportInvitation").PrinterName = "Gone"; // as a project saved on another machine holds it
+            OpenPrint(form);
+        });
+
+        [Fact]
         public void ReversedCustomRangeIsRefused() => RunPrint((form, print, m) =>
         {
             string text = null;

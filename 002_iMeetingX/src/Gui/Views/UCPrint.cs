@@ -668,18 +668,21 @@ namespace iMeetingX.Gui.Views
                 }
                 gdd.Gallery.EndUpdate();
             }
-            else
+            if (showingItem == null)
             {
                 showingItem = _defaultPrinter;
             }
 
-            showingItem.Checked = true;
+            if (showingItem != null)
+            {
+                showingItem.Checked = true;
 
-            this.ddbPrinter.Image = showingItem.Image;
-            this.ddbPrinter.Text = showingItem.Caption;
-            this.ddbPrinter.Description = showingItem.Description;
-            this.ddbPrinter.Tag = showingItem.Tag;
-            _printerSettings.PrinterName = showingItem.Caption;
+                this.ddbPrinter.Image = showingItem.Image;
+                this.ddbPrinter.Text = showingItem.Caption;
+                this.ddbPrinter.Description = showingItem.Description;
+                this.ddbPrinter.Tag = showingItem.Tag;
+                _printerSettings.PrinterName = showingItem.Caption;
+            }
 
             // -------------- Print Range -------
             gdd = (GalleryDropDown)this.ddbPrintRange.DropDownControl;
