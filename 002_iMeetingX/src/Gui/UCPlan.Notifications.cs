@@ -262,6 +262,8 @@ namespace iMeetingX.Gui
                 }
 
                 IMMeeting meeting = ActiveMeeting;
+                if (meeting == null)
+                    return;
 
                 _participants.Clear();
 
